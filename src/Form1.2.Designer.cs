@@ -1,0 +1,5 @@
+namespace VeldaRen {
+    public partial class Form1 : System.Windows.Forms.Form {
+
+    }
+}
