@@ -418,6 +418,9 @@ namespace VeldaRen
                 // fetched.
                 xrs.DtdProcessing = DtdProcessing.Parse;
                 xrs.XmlResolver = null;
+                // The tree indices are used on Nodes(), so an indented file's whitespace must not
+                // become text nodes.
+                xrs.IgnoreWhitespace = true;
                 using (XmlReader xr = XmlReader.Create(openFileDialog1.FileName, xrs))
                 {
                     XHPRCMS = XDocument.Load(xr);

@@ -98,6 +98,9 @@ namespace VeldaRen {
         private void dgvGeogrRestr_CellValidating(object sender, DataGridViewCellValidatingEventArgs e) {
         }
 
+        private void gbHPRCMSetting_Resize(object sender, EventArgs e) {
+        }
+
         private void dgvGeogrRestr_CellValueChanged(object sender, DataGridViewCellEventArgs e) {
             if ((CurrentHPRCMS != null) && !UpdUI) {
                 UpdUI = true;
@@ -166,8 +169,11 @@ namespace VeldaRen {
                             if (els.ElementAt(i).Element(ns + "IncludedProducts") != null) {
                                 els.ElementAt(i).Element(ns + "IncludedProducts").AddBeforeSelf(new XElement(ns + "GeographicalRestriction"));
                             }
-                            else {
+                            else if (els.ElementAt(i).Element(ns + "HPRCMSpeciesGroup") != null) {
                                 els.ElementAt(i).Element(ns + "HPRCMSpeciesGroup").AddBeforeSelf(new XElement(ns + "GeographicalRestriction"));
+                            }
+                            else {
+                                els.ElementAt(i).Add(new XElement(ns + "GeographicalRestriction"));
                             }
                         }
                         els.ElementAt(i).Element(ns + "GeographicalRestriction").Add(XHPRCMSDefault1.Root.Descendants(ns + "RestrictionPoint").ElementAt(0));

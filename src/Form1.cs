@@ -171,6 +171,10 @@ namespace VeldaRen
                     // document is shown.
                     dgvDefCoord.Rows.Add();
                 }
+                // Under Mono the restriction grid raises UserAddedRow when its handle is created,
+                // as its new-row line becomes the current cell. The handle is created here, before
+                // any document is current, so that event adds nothing to a document.
+                IntPtr geogrRestrHandle = dgvGeogrRestr.Handle;
                 // Comboboxar till standardvärden
                 cbxSIType.SelectedIndex = 0;
                 
@@ -567,6 +571,9 @@ namespace VeldaRen
                             // tree must have a selected node, or this throws.
                             selSpGroupNode = this.tvSpecGroup.SelectedNode.Index;
                         }
+                        // Clearing a tree with a selected node moves the selection to another node
+                        // of the old list, whose index may not exist in this item.
+                        this.tvSpecGroup.SelectedNode = null;
                         this.tvSpecGroup.Nodes.Clear();
                         IEnumerable<XElement> HPRSpGroups = SettingsItems.ElementAt(j).Elements(ns + "HPRCMSpeciesGroup");
                         if (HPRSpGroups.Count() > 0)

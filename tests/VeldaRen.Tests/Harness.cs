@@ -1,0 +1,151 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using System.Xml.Linq;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace VeldaRen.Tests
+{
+    /// <summary>
+    /// Drives the real main window as Program creates it: clicks its menu items and buttons,
+    /// reads its fields, and answers the modal windows that a click opens.
+    /// </summary>
+    public sealed class Harness : IDisposable
+    {
+        public const string Ns = "urn:skogforsk:stanford2010";
+        public static readonly XNamespace X = Ns;
+        public readonly Form1 Form;
+        readonly Queue<Action<Form>> answers = new Queue<Action<Form>>();
+        readonly List<string> seen = new List<string>();
+        readonly Timer timer = new Timer();
+
+        public Harness()
+        {
+            Form = new Form1();
+            Form.Show();
+            Application.DoEvents();
+            timer.Interval = 50;
+            timer.Tick += (s, e) => AnswerModal();
+        }
+
+        /// <summary>Texts of the message boxes and titles of the dialogs answered so far.</summary>
+        public IList<string> Seen { get { return seen; } }
+
+        public T Get<T>(string field)
+        {
+            return (T)typeof(Form1).GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Form);
+        }
+
+        public void Set(string field, object value)
+        {
+            typeof(Form1).GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(Form, value);
+        }
+
+        public XDocument Doc { get { return Get<XDocument>("XHPRCMS"); } }
+        public TreeView Tree(string name) { return Get<TreeView>(name); }
+        public string Label(string name) { return Get<Label>(name).Text; }
+
+        /// <summary>Queues what to do with the next modal window (message box or dialog).</summary>
+        public Harness Then(Action<Form> answer)
+        {
+            answers.Enqueue(answer);
+            return this;
+        }
+
+        /// <summary>Clicks a designer button or menu item; queued answers close what it opens.</summary>
+        public void Click(string field)
+        {
+            timer.Start();
+            object item = typeof(Form1).GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Form);
+            if (item is ToolStripItem) { ((ToolStripItem)item).PerformClick(); } else { ((Button)item).PerformClick(); }
+            timer.Stop();
+            Application.DoEvents();
+        }
+
+        void AnswerModal()
+        {
+            Form modal = Application.OpenForms.Cast<Form>().LastOrDefault(f => f != Form && f.Visible && f.Modal);
+            if (modal == null || answers.Count == 0) { return; }
+            timer.Stop();
+            seen.Add(MessageText(modal));
+            answers.Dequeue()(modal);
+            timer.Start();
+        }
+
+        /// <summary>A message box's text (Mono keeps it in a field), else the window's title.</summary>
+        public static string MessageText(Form modal)
+        {
+            FieldInfo text = modal.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+            return text != null ? (string)text.GetValue(modal) : modal.Text;
+        }
+
+        /// <summary>Presses the button with this text in a message box or dialog.</summary>
+        public static void Press(Form modal, string text)
+        {
+            Find<Button>(modal, b => b.Text == text).PerformClick();
+        }
+
+        public static Action<Form> Pressing(string text) { return f => Press(f, text); }
+
+        /// <summary>Fills Mono's file dialog: the file name box, then Open or Save.</summary>
+        public static Action<Form> ChoosingFile(string path)
+        {
+            return f =>
+            {
+                Find<ComboBox>(f, c => !c.Text.Contains("*")).Text = path;
+                Press(f, Find<Button>(f, b => b.Text == "Open") != null ? "Open" : "Save");
+            };
+        }
+
+        /// <summary>Opens a settings document through Arkiv > Öppna, answering what follows.</summary>
+        public void Open(string path, params Action<Form>[] then)
+        {
+            Then(ChoosingFile(path));
+            foreach (Action<Form> a in then) { Then(a); }
+            Click("öppnaToolStripMenuItem");
+        }
+
+        /// <summary>Writes a temporary file and returns its path.</summary>
+        public static string TempFile(string text, string extension)
+        {
+            string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString("N") + extension);
+            System.IO.File.WriteAllText(path, text);
+            return path;
+        }
+
+        /// <summary>An embedded resource of the program, as Properties.Resources gives it.</summary>
+        public static string Resource(string name)
+        {
+            return (string)typeof(Form1).Assembly.GetType("VeldaRen.Properties.Resources")
+                .GetProperty(name, BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+        }
+
+        public static T Find<T>(Control root, Func<T, bool> match) where T : Control
+        {
+            foreach (Control c in root.Controls)
+            {
+                if (c is T && match((T)c)) { return (T)c; }
+                T inner = Find(c, match);
+                if (inner != null) { return inner; }
+            }
+            return null;
+        }
+
+        public static T Field<T>(object owner, string field)
+        {
+            return (T)owner.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+        }
+
+        public void Dispose()
+        {
+            timer.Dispose();
+            Form.Close();
+            Form.Dispose();
+            Application.DoEvents();
+        }
+    }
+}
