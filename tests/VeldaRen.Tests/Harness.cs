@@ -109,6 +109,20 @@ namespace VeldaRen.Tests
             Click("öppnaToolStripMenuItem");
         }
 
+        /// <summary>Opens a copy of a template, changed first by edit, through Arkiv > Öppna.</summary>
+        public void OpenEdited(string template, Action<XDocument> edit, params Action<Form>[] then)
+        {
+            XDocument doc = XDocument.Parse(Resource(template));
+            edit(doc);
+            Open(TempFile(doc.ToString(), ".xml"), then);
+        }
+
+        /// <summary>The n-th element of this name in the document.</summary>
+        public XElement El(string name, int n = 0)
+        {
+            return Doc.Descendants(X + name).ElementAt(n);
+        }
+
         /// <summary>Writes a temporary file and returns its path.</summary>
         public static string TempFile(string text, string extension)
         {
