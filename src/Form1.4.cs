@@ -163,7 +163,11 @@ namespace VeldaRen {
                 if ((CurrentHPRCMS.Elements(ns + "HPRCMSettingsItem").Count() > 0) && (tvItems.SelectedNode != null)) {
                     int i = CurrentHPRCMSItemIndex;
                     IEnumerable<XElement> els;
-                    if (i < CurrentHPRCMS.Elements(ns + "HPRCMSettingsItem").Count()) {
+                    // A point is added only for a row that the grid has added: Mono raises this
+                    // event also when the current cell enters the new-row line (and when the grid's
+                    // handle is created), before any row is added.
+                    if (i < CurrentHPRCMS.Elements(ns + "HPRCMSettingsItem").Count()
+                        && CurrentHPRCMS.Elements(ns + "HPRCMSettingsItem").ElementAt(i).Descendants(ns + "RestrictionPoint").Count() < dgvGeogrRestr.Rows.Count - 1) {
                         els = CurrentHPRCMS.Elements(ns + "HPRCMSettingsItem");
                         if (els.ElementAt(i).Element(ns + "GeographicalRestriction") == null) {
                             if (els.ElementAt(i).Element(ns + "IncludedProducts") != null) {
@@ -224,7 +228,7 @@ namespace VeldaRen {
 
         private void tsbSettingNew_Click(object sender, EventArgs e) {
             if ((CurrentHPRCMS != null) && SettingsValidated) {
-                int i = tvItems.SelectedNode.Index;
+                int i = (tvItems.SelectedNode.Level == 0) ? tvItems.SelectedNode.Index : tvItems.SelectedNode.Parent.Index;
                 CurrentHPRCMS.AddAfterSelf(XHPRCMSEmpty.Root.Descendants(ns + "HPRCMSettings").ElementAt(0));
                 CurrentHPRCMS.ElementsAfterSelf().ElementAt(0).Element(ns + "HPRCMSettingsTitle").Value = "Ny installning";
                 TreeNode tn = tvItems.Nodes.Insert(i + 1, "Ny installning");

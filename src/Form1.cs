@@ -171,10 +171,6 @@ namespace VeldaRen
                     // document is shown.
                     dgvDefCoord.Rows.Add();
                 }
-                // Under Mono the restriction grid raises UserAddedRow when its handle is created,
-                // as its new-row line becomes the current cell. The handle is created here, before
-                // any document is current, so that event adds nothing to a document.
-                IntPtr geogrRestrHandle = dgvGeogrRestr.Handle;
                 // Comboboxar till standardvärden
                 cbxSIType.SelectedIndex = 0;
                 

@@ -45,6 +45,23 @@ namespace VeldaRen.Tests
             typeof(Form1).GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(Form, value);
         }
 
+        /// <summary>Calls one of the window's event handlers, as its control would.</summary>
+        public void Raise(string handler, object sender, EventArgs args)
+        {
+            timer.Start();
+            typeof(Form1).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Form, new object[] { sender, args });
+            timer.Stop();
+            Application.DoEvents();
+        }
+
+        /// <summary>Drops a node of a tree onto another node of it.</summary>
+        public void Drag(string tree, TreeNode dragged, TreeNode target, string handler)
+        {
+            TreeView tv = Tree(tree);
+            System.Drawing.Point p = tv.PointToScreen(new System.Drawing.Point(target.Bounds.X + 2, target.Bounds.Y + 2));
+            Raise(handler, tv, new DragEventArgs(new DataObject(dragged), 0, p.X, p.Y, DragDropEffects.Move, DragDropEffects.Move));
+        }
+
         public XDocument Doc { get { return Get<XDocument>("XHPRCMS"); } }
         public TreeView Tree(string name) { return Get<TreeView>(name); }
         public string Label(string name) { return Get<Label>(name).Text; }

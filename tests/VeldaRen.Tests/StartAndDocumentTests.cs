@@ -19,6 +19,7 @@ namespace VeldaRen.Tests
             using (Harness h = new Harness())
             {
                 Assert.StartsWith("HPRCM Settings Editor v", h.Form.Text);
+                Assert.Equal(XDocument.Parse(Harness.Resource("Empty")).ToString(), h.Doc.ToString());
                 TreeView tv = h.Tree("tvItems");
                 Assert.Single(tv.Nodes.Cast<TreeNode>());
                 Assert.Equal("Ny installning", tv.Nodes[0].Text);
