@@ -54,6 +54,15 @@ namespace VeldaRen.Tests
             Application.DoEvents();
         }
 
+        /// <summary>Ends a label edit of the selected node of a tree as its TreeView does.</summary>
+        public void Rename(string tree, string label)
+        {
+            TreeView tv = Tree(tree);
+            NodeLabelEditEventArgs args = new NodeLabelEditEventArgs(tv.SelectedNode, label);
+            Raise(tree + "_AfterLabelEdit", tv, args);
+            if (!args.CancelEdit) { args.Node.Text = label; }
+        }
+
         /// <summary>Drops a node of a tree onto another node of it.</summary>
         public void Drag(string tree, TreeNode dragged, TreeNode target, string handler)
         {

@@ -159,14 +159,14 @@ namespace VeldaRen.Tests
                 h.OpenEdited("Default_Marklund_20130210", TwoSettings);
                 TreeView tv = h.Tree("tvItems");
                 tv.SelectedNode = tv.Nodes[0].Nodes[1];
-                h.Raise("tvItems_AfterLabelEdit", tv, new NodeLabelEditEventArgs(tv.SelectedNode, "Norr"));
+                h.Rename("tvItems", "Norr");
                 Assert.Equal(new[] { "A(A1,Norr)", "B(B1)" }, Titles(h));
                 Assert.Equal("Norr", h.Get<TextBox>("tbElementTitle").Text);
                 h.Get<TextBox>("tbElementTitle").Text = "Söder";
                 Assert.Equal(new[] { "A(A1,Söder)", "B(B1)" }, Titles(h));
                 Assert.Equal("Söder", tv.Nodes[0].Nodes[1].Text);
                 tv.SelectedNode = tv.Nodes[1];
-                h.Raise("tvItems_AfterLabelEdit", tv, new NodeLabelEditEventArgs(tv.Nodes[1], "Bee"));
+                h.Rename("tvItems", "Bee");
                 Assert.Equal(new[] { "A(A1,Söder)", "Bee(B1)" }, Titles(h));
                 tv.SelectedNode = tv.Nodes[0].Nodes[1];
                 h.Get<TextBox>("txbItemDesc").Text = "Område i söder";
