@@ -575,7 +575,9 @@ namespace VeldaRen
                             // settings.
                             sgsDlg.cbxStemDefaultsID.Items.Add(ele.Element(ns + "StemDefaultsID").Value);
                         }
-                        sgsDlg.XSG = HPRCMSpeciesGroup.ElementAt(tvSpecGroup.SelectedNode.Index);
+                        // The dialog writes every edit straight into XSG, so it gets a copy: Avbryt
+                        // then leaves the document as it was.
+                        sgsDlg.XSG = new XElement(HPRCMSpeciesGroup.ElementAt(tvSpecGroup.SelectedNode.Index));
                         DialogResult dr = sgsDlg.ShowDialog();
                         if (dr == DialogResult.OK)
                         {

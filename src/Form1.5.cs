@@ -774,6 +774,9 @@ namespace VeldaRen
         #region Form dispose
         protected override void Dispose(bool disposing)
         {
+            // Under Mono the grids raise RowsRemoved while they are disposed; the handlers leave
+            // the document alone while UpdUI is set.
+            UpdUI = true;
             if (disposing && (components != null))
             {
                 components.Dispose();

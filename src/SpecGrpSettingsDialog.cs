@@ -52,7 +52,8 @@ namespace VeldaRen
             nudDRDStump.Value = 400;
             nudDRDRoots.Value = 400;
 
-            UpdatingUI = false;
+            // The flag stays up until UpdPage has filled the controls: under Mono the grids raise
+            // RowsRemoved when their handles are created, before Shown has set ns.
         }
 
         private void SpecGrpSettingsDialog_Shown(object sender, EventArgs e)
@@ -615,57 +616,89 @@ namespace VeldaRen
                     // Value, so the rebuild below sees it. After a CancelEdit above, the reverted
                     // value is what gets committed.
                     dataGrid.CommitEdit(DataGridViewDataErrorContexts.Commit);
-                    if (XSG != null && !UpdatingUI)
-                    {
-                        // Nothing is written if XSG has no BioMassFunctions element, because it is
-                        // never created here.
-                        var elements = XSG.Descendants(ns + "BioMassFunctions");
-                        if (elements.Count() > 0)
-                        {
-                            // After this the element holds only what the two grids contain.
-                            elements.ElementAt(0).RemoveNodes();
-                            foreach (DataGridViewRow row in dataGridView1.Rows)
-                            {
-                                // Rows with no function chosen write nothing, and that includes
-                                // the grid's empty new-row line. FromDiameter and Factor are
-                                // written only when set.
-                                if (row.Cells[0].Value != null)
-                                {
-                                    XElement newMeasurementElement = new XElement(ns + "BMFStemResidual");
-                                    newMeasurementElement.Add(new XElement(ns + "Function", row.Cells[0].Value.ToString()));
-                                    if (row.Cells[1].Value != null)
-                                    {
-                                        newMeasurementElement.Add(new XElement(ns + "FromDiameter", row.Cells[1].Value.ToString()));
-                                    }
-                                    if (row.Cells[2].Value != null)
-                                    {
-                                        newMeasurementElement.Add(new XElement(ns + "Factor", row.Cells[2].Value.ToString()));
-                                    }
-                                    elements.ElementAt(0).Add(newMeasurementElement);
-                                }
-                            }
+                    UpdBioMassFunctions();
+                }
+            }
+        }
 
-                            foreach (DataGridViewRow row in dataGridView2.Rows)
+        /// <summary>
+        /// Rebuilds the whole BioMassFunctions element from both grids: all BMFStemResidual rows
+        /// first, then all BMFStump rows.
+        /// </summary>
+        private void UpdBioMassFunctions()
+        {
+            if (XSG != null && !UpdatingUI)
+            {
+                // Nothing is written if XSG has no BioMassFunctions element, because it is
+                // never created here.
+                var elements = XSG.Descendants(ns + "BioMassFunctions");
+                if (elements.Count() > 0)
+                {
+                    // After this the element holds only what the two grids contain.
+                    elements.ElementAt(0).RemoveNodes();
+                    foreach (DataGridViewRow row in dataGridView1.Rows)
+                    {
+                        // Rows with no function chosen write nothing, and that includes
+                        // the grid's empty new-row line. FromDiameter and Factor are
+                        // written only when set.
+                        if (row.Cells[0].Value != null)
+                        {
+                            XElement newMeasurementElement = new XElement(ns + "BMFStemResidual");
+                            newMeasurementElement.Add(new XElement(ns + "Function", row.Cells[0].Value.ToString()));
+                            if (row.Cells[1].Value != null)
                             {
-                                if (row.Cells[0].Value != null)
-                                {
-                                    XElement newMeasurementElement = new XElement(ns + "BMFStump");
-                                    newMeasurementElement.Add(new XElement(ns + "Function", row.Cells[0].Value.ToString()));
-                                    if (row.Cells[1].Value != null)
-                                    {
-                                        newMeasurementElement.Add(new XElement(ns + "FromDiameter", row.Cells[1].Value.ToString()));
-                                    }
-                                    if (row.Cells[2].Value != null)
-                                    {
-                                        newMeasurementElement.Add(new XElement(ns + "Factor", row.Cells[2].Value.ToString()));
-                                    }
-                                    elements.ElementAt(0).Add(newMeasurementElement);
-                                }
+                                newMeasurementElement.Add(new XElement(ns + "FromDiameter", row.Cells[1].Value.ToString()));
                             }
+                            if (row.Cells[2].Value != null)
+                            {
+                                newMeasurementElement.Add(new XElement(ns + "Factor", row.Cells[2].Value.ToString()));
+                            }
+                            elements.ElementAt(0).Add(newMeasurementElement);
+                        }
+                    }
+
+                    foreach (DataGridViewRow row in dataGridView2.Rows)
+                    {
+                        if (row.Cells[0].Value != null)
+                        {
+                            XElement newMeasurementElement = new XElement(ns + "BMFStump");
+                            newMeasurementElement.Add(new XElement(ns + "Function", row.Cells[0].Value.ToString()));
+                            if (row.Cells[1].Value != null)
+                            {
+                                newMeasurementElement.Add(new XElement(ns + "FromDiameter", row.Cells[1].Value.ToString()));
+                            }
+                            if (row.Cells[2].Value != null)
+                            {
+                                newMeasurementElement.Add(new XElement(ns + "Factor", row.Cells[2].Value.ToString()));
+                            }
+                            elements.ElementAt(0).Add(newMeasurementElement);
                         }
                     }
                 }
             }
+        }
+
+        /// <summary>
+        /// Mono's grids raise no CurrentCellDirtyStateChanged, so there the number check runs when
+        /// a cell is validated and the rebuild when its value has changed. Where the dirty handler
+        /// has run, these find the same values again.
+        /// </summary>
+        private void dataGridView1_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
+        {
+            string text = (e.FormattedValue == null) ? "" : e.FormattedValue.ToString();
+            uint fromDiameter;
+            decimal factor;
+            if ((e.ColumnIndex == 1 && text != "" && !uint.TryParse(text, out fromDiameter))
+                || (e.ColumnIndex == 2 && text != "" && !decimal.TryParse(text, out factor)))
+            {
+                ((DataGridView)sender).CancelEdit();
+                e.Cancel = true;
+            }
+        }
+
+        private void dataGridView1_CellValueChanged(object sender, DataGridViewCellEventArgs e)
+        {
+            UpdBioMassFunctions();
         }
 
         private void dataGridView1_CellEndEdit(object sender, DataGridViewCellEventArgs e)

@@ -209,8 +209,9 @@ namespace VeldaRen
                 //Sparar noden som är markerad så vi kan sätta denna som aktiv igen efter uppdateringen
                 int sName = -1;
                 // The selected index is restored after the rebuild, falling back to the first
-                // node, so that the grid stays on the same table position.
-                if (tvDBHClasses.Nodes.Count > 0)
+                // node, so that the grid stays on the same table position. Under Mono a removed
+                // selected node leaves no node selected.
+                if (tvDBHClasses.SelectedNode != null)
                 {
                     sName = tvDBHClasses.SelectedNode.Index;
                 }
@@ -260,10 +261,15 @@ namespace VeldaRen
                 stemvalues = ds.Tables[tvDBHClasses.SelectedNode.Index];
 
                 bindingSource1.DataSource = stemvalues;
-                return;
             }
-
-            bindingSource1.DataSource = null;
+            else
+            {
+                bindingSource1.DataSource = null;
+            }
+            // Mono's grid does not follow a change of the binding source's data source, so the
+            // grid is handed the binding source again.
+            dgvDBHClass.DataSource = null;
+            dgvDBHClass.DataSource = bindingSource1;
         }
 
         //Händelse för att välja ny skiktguide

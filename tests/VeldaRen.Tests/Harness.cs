@@ -92,15 +92,27 @@ namespace VeldaRen.Tests
             Application.DoEvents();
         }
 
+        /// <summary>
+        /// Answers the newest modal window with the next queued answer. An answer may open
+        /// another modal window, which the next queued answer then closes; a modal window with no
+        /// answer left is noted and closed, so that a test fails instead of hanging.
+        /// </summary>
         void AnswerModal()
         {
             Form modal = Application.OpenForms.Cast<Form>().LastOrDefault(f => f != Form && f.Visible && f.Modal);
-            if (modal == null || answers.Count == 0) { return; }
-            timer.Stop();
-            seen.Add(MessageText(modal));
-            answers.Dequeue()(modal);
-            timer.Start();
+            if (modal == null || answering.Contains(modal)) { return; }
+            answering.Add(modal);
+            // Run after this tick: Mono fires no tick of a timer while its handler runs, and the
+            // answer may open a modal window of its own.
+            Form.BeginInvoke(new Action(() =>
+            {
+                seen.Add(MessageText(modal));
+                if (answers.Count == 0) { seen[seen.Count - 1] = "unanswered: " + seen[seen.Count - 1]; modal.Close(); }
+                else { answers.Dequeue()(modal); }
+            }));
         }
+
+        readonly HashSet<Form> answering = new HashSet<Form>();
 
         /// <summary>A message box's text (Mono keeps it in a field), else the window's title.</summary>
         public static string MessageText(Form modal)
@@ -178,6 +190,13 @@ namespace VeldaRen.Tests
         public static T Field<T>(object owner, string field)
         {
             return (T)owner.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+        }
+
+        /// <summary>Calls a private method of a dialog, as its control's event would.</summary>
+        public static void Call(object owner, string method, params object[] args)
+        {
+            owner.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, args);
+            Application.DoEvents();
         }
 
         public void Dispose()
