@@ -134,7 +134,7 @@ namespace VeldaRen.Tests
         {
             return f =>
             {
-                Find<ComboBox>(f, c => !c.Text.Contains("*")).Text = path;
+                Find<ComboBox>(f, c => c.DropDownStyle != ComboBoxStyle.DropDownList).Text = path;
                 Press(f, Find<Button>(f, b => b.Text == "Open") != null ? "Open" : "Save");
             };
         }
