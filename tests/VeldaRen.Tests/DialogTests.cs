@@ -14,17 +14,6 @@ namespace VeldaRen.Tests
 
         static T F<T>(Form dialog, string field) { return Harness.Field<T>(dialog, field); }
 
-        /// <summary>Types into a grid cell as a user does.</summary>
-        static void Type(DataGridView grid, int row, int column, string text)
-        {
-            grid.CurrentCell = grid.Rows[row].Cells[column];
-            grid.BeginEdit(true);
-            grid.EditingControl.Text = text;
-            grid.NotifyCurrentCellDirty(true);
-            grid.EndEdit();
-            Application.DoEvents();
-        }
-
         static Harness WithGranSelected()
         {
             Harness h = new Harness();
@@ -52,8 +41,8 @@ namespace VeldaRen.Tests
                     F<TextBox>(d, "txbStemDefaultsID").Text = "";
                     F<ComboBox>(d, "cbxStemDefaultsID").SelectedItem = "Standard";
                     DataGridView stump = F<DataGridView>(d, "dataGridView2");
-                    Type(stump, 0, 2, "1.5");
-                    Type(stump, 1, 1, "stor");
+                    Harness.Type(stump, 0, 2, "1.5");
+                    Harness.Type(stump, 1, 1, "stor");
                     Harness.Press(d, "OK");
                 });
                 h.Click("tsbSpecGroupEdit");
@@ -152,7 +141,7 @@ namespace VeldaRen.Tests
                     Harness.Call(d, "tvDBHClasses_AfterLabelEdit", tables, new NodeLabelEditEventArgs(tables.SelectedNode, "Tall"));
                     tables.SelectedNode.Text = "Tall";
                     F<ComboBox>(d, "cbxOptimization").SelectedItem = "Volume";
-                    Type(grid, 0, 0, "120");
+                    Harness.Type(grid, 0, 0, "120");
                     grid.CurrentCell = grid.Rows[0].Cells[1];
                     grid.CurrentCell.Selected = true;
                     Clipboard.SetText("7\t15\t12\r\n");

@@ -63,6 +63,17 @@ namespace VeldaRen.Tests
             if (!args.CancelEdit) { args.Node.Text = label; }
         }
 
+        /// <summary>Types a value into a grid cell as a user does.</summary>
+        public static void Type(DataGridView grid, int row, int column, string text)
+        {
+            grid.CurrentCell = grid.Rows[row].Cells[column];
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = text;
+            grid.NotifyCurrentCellDirty(true);
+            grid.EndEdit();
+            Application.DoEvents();
+        }
+
         /// <summary>Drops a node of a tree onto another node of it.</summary>
         public void Drag(string tree, TreeNode dragged, TreeNode target, string handler)
         {

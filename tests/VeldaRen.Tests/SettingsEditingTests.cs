@@ -218,17 +218,6 @@ namespace VeldaRen.Tests
             }
         }
 
-        /// <summary>Types a value into a cell of a grid as a user does.</summary>
-        static void Type(DataGridView grid, int row, int column, string text)
-        {
-            grid.CurrentCell = grid.Rows[row].Cells[column];
-            grid.BeginEdit(true);
-            grid.EditingControl.Text = text;
-            grid.NotifyCurrentCellDirty(true);
-            grid.EndEdit();
-            Application.DoEvents();
-        }
-
         [Fact]
         public void RestrictionGrid_AddingEditingAndDeletingRowsWritesRestrictionPoints()
         {
@@ -239,12 +228,12 @@ namespace VeldaRen.Tests
                 Func<string> points = () => string.Join(";", item.Descendants(X + "RestrictionPoint").Select(p => p.Element(X + "Latitude").Value + "," + p.Element(X + "Longitude").Value));
                 grid.Focus();
                 Assert.Null(item.Element(X + "GeographicalRestriction"));
-                Type(grid, grid.NewRowIndex, 0, "58");
-                Type(grid, 0, 1, "14");
+                Harness.Type(grid, grid.NewRowIndex, 0, "58");
+                Harness.Type(grid, 0, 1, "14");
                 Assert.Equal("58,14", points());
-                Type(grid, grid.NewRowIndex, 0, "62");
-                Type(grid, 1, 1, "17");
-                Type(grid, 1, 0, "-1");
+                Harness.Type(grid, grid.NewRowIndex, 0, "62");
+                Harness.Type(grid, 1, 1, "17");
+                Harness.Type(grid, 1, 0, "-1");
                 Assert.Equal("58,14;62,17", points());
                 Assert.Equal("62", grid.Rows[1].Cells[0].Value.ToString());
                 Assert.Equal("Inställningsdokumentet validerat", h.Label("lblValResult"));
