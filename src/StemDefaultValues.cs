@@ -99,13 +99,14 @@ namespace VeldaRen
                 //Ny noden läggs till i holdern eHolder med sitt namn ifrån datasetet sN
                 XElement tNode = new XElement(ns + "StemDefaultValues");
 
-                // WriteXml writes each row as an element named after its table. So table names
-                // must stay equal to the StemDefaultsID values, or the lookup below finds no match
-                // and First() throws.
+                // WriteXml writes each row as an element named after its table, with characters
+                // that a name cannot hold (such as a space) encoded. So table names must stay
+                // equal to the StemDefaultsID values, or the lookup below finds no match and
+                // First() throws.
                 string sN = ((XElement)xE.FirstNode).Name.LocalName;
 
                 // Letar upp rätt DBHGrupp i sin XElement
-                IEnumerable<XElement> te = XSDV.Elements(ns + "StemDefaultValues").Where(p => p.Element(ns + "StemDefaultsID").Value == sN);
+                IEnumerable<XElement> te = XSDV.Elements(ns + "StemDefaultValues").Where(p => p.Element(ns + "StemDefaultsID").Value == XmlConvert.DecodeName(sN));
                 // Each pass takes the name of the first remaining row element, gathers every row
                 // with that name, and then removes them. The loop ends when xE has no children
                 // left.

@@ -138,8 +138,8 @@ namespace VeldaRen.Tests
                     Harness.Field<ToolStripButton>(d, "tsbAdd").PerformClick();
                     Application.DoEvents();
                     Assert.Equal("Auto", F<ComboBox>(d, "cbxOptimization").Text);
-                    Harness.Call(d, "tvDBHClasses_AfterLabelEdit", tables, new NodeLabelEditEventArgs(tables.SelectedNode, "Tall"));
-                    tables.SelectedNode.Text = "Tall";
+                    Harness.Call(d, "tvDBHClasses_AfterLabelEdit", tables, new NodeLabelEditEventArgs(tables.SelectedNode, "Tall 1"));
+                    tables.SelectedNode.Text = "Tall 1";
                     F<ComboBox>(d, "cbxOptimization").SelectedItem = "Volume";
                     Harness.Type(grid, 0, 0, "120");
                     grid.CurrentCell = grid.Rows[0].Cells[1];
@@ -151,7 +151,7 @@ namespace VeldaRen.Tests
                     tables.SelectedNode = tables.Nodes[0];
                     System.Drawing.Point p = tables.PointToScreen(new System.Drawing.Point(tables.Nodes[1].Bounds.X + 2, tables.Nodes[1].Bounds.Y + 2));
                     Harness.Call(d, "tvSpecGroup_DragDrop", tables, new DragEventArgs(new DataObject(tables.Nodes[0]), 0, p.X, p.Y, DragDropEffects.Move, DragDropEffects.Move));
-                    Assert.Equal(new[] { "Tall", "Standard" }, tables.Nodes.Cast<TreeNode>().Select(n => n.Text));
+                    Assert.Equal(new[] { "Tall 1", "Standard" }, tables.Nodes.Cast<TreeNode>().Select(n => n.Text));
                     tables.SelectedNode = tables.Nodes[0];
                     grid.CurrentCell = grid.Rows[0].Cells[1];
                     Clipboard.SetText("a\tb");
@@ -164,7 +164,7 @@ namespace VeldaRen.Tests
                 Assert.Equal(new[] { "HPRCMSettingsItem", "StemDefaultValues", "StemDefaultValues", "ResultRequest" },
                     setting.Elements().Skip(4).Select(e => e.Name.LocalName));
                 XElement tall = setting.Elements(X + "StemDefaultValues").First();
-                Assert.Equal("Tall", tall.Element(X + "StemDefaultsID").Value);
+                Assert.Equal("Tall 1", tall.Element(X + "StemDefaultsID").Value);
                 Assert.Equal("Volume", tall.Element(X + "Optimization").Value);
                 Assert.Equal("120|7|15|12|0|0|0", string.Join("|", tall.Element(X + "DBHClassDefaults").Elements().Select(e => e.Value)));
                 Assert.Equal(3, setting.Elements(X + "StemDefaultValues").Last().Elements(X + "DBHClassDefaults").Count());
