@@ -372,11 +372,11 @@ namespace VeldaRen
                                 if (pi.FirstNode != null)
                                 {
                                     // Products are compared by the serialized text of their first
-                                    // child node. listProd2Item keeps each distinct product once,
-                                    // in first-seen order.
-                                    if (!listProd2Item.Contains(pi.FirstNode.ToString()))
+                                    // child node. listProd2Item keeps the text of each distinct
+                                    // product once, in first-seen order, to be written back.
+                                    if (!listProd2Item.Contains(pi.Value))
                                     {
-                                        listProd2Item.Add(pi.FirstNode.ToString());
+                                        listProd2Item.Add(pi.Value);
                                     }
                                     IEnumerable<XElement> prodInfo2 = prodInfo;
                                     // Kolla om Product är definierad två gånger

@@ -407,12 +407,12 @@ namespace VeldaRen
         }
         private void öppnaToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            tvItems.Nodes.Clear();
             System.Windows.Forms.OpenFileDialog openFileDialog1 = new System.Windows.Forms.OpenFileDialog();
             openFileDialog1.Title = "Öppna Inställningsdokument";
             openFileDialog1.Filter = "xml files (*.xml)|*.xml";
             if (openFileDialog1.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
+                tvItems.Nodes.Clear();
                 XmlReaderSettings xrs = new XmlReaderSettings();
                 // DTDs are parsed, but a null resolver means no external entities or DTD files are
                 // fetched.
@@ -700,22 +700,22 @@ namespace VeldaRen
                 // result.
                 XElement ResReq = new XElement((XElement)XHPRCMSDefault1.Descendants(ns + ("ResultRequest")).ElementAt(0).Nodes().ElementAt(0));
                 ResReq.Element(ns + "ResultTitle").Value = "Nytt resultat";
-                if (xe != null & tvResults.SelectedNode != null)
+                if (xe != null)
                 {
                     // StemInfo is kept as the last child, so a new result goes in before it.
-                    if (xe.Elements().Last().Name.LocalName == ("StemInfo"))
+                    if (xe.Elements().Any() && xe.Elements().Last().Name.LocalName == ("StemInfo"))
                     {
                         xe.Nodes().Last().AddBeforeSelf(ResReq);
                     }
                     else
                     {
-                        xe.Nodes().Last().AddAfterSelf(ResReq);
+                        xe.Add(ResReq);
                     }
                 }
                 else
                 {
-                    // With no ResultRequest element, or no result selected, a new ResultRequest
-                    // wrapping the result is appended to the settings.
+                    // With no ResultRequest element, a new ResultRequest wrapping the result is
+                    // appended to the settings.
                     XElement NewRes = new XElement(ns + ("ResultRequest"), ResReq);
                     CurrentHPRCMS.Add(NewRes);
                 }

@@ -204,7 +204,7 @@ namespace VeldaRen {
                                 }
                                 if (els.ElementAt(i).Element(ns + "GeographicalRestriction").Elements(ns + "RestrictionPoint").Count() == 0) {
                                     els.ElementAt(i).Element(ns + "GeographicalRestriction").Remove();
-                                    lblGeogRestrDefault.Visible = (i != 0);
+                                    lblGeogRestrDefault.Visible = false;
                                 }
                             }
                         }
@@ -495,6 +495,17 @@ namespace VeldaRen {
                 }
             }
             UpdUI = false;
+        }
+
+        /// <summary>
+        /// Mono's Delete key removes the selected row without raising UserDeletingRow. The row
+        /// comes back empty and the coordinate is removed, as UserDeletingRow does.
+        /// </summary>
+        private void dgvDefCoord_RowsRemoved(object sender, DataGridViewRowsRemovedEventArgs e) {
+            if (!UpdUI && dgvDefCoord.RowCount == 0) {
+                dgvDefCoord.Rows.Add();
+                dgvDefCoord_UserDeletingRow(sender, new DataGridViewRowCancelEventArgs(dgvDefCoord.Rows[0]));
+            }
         }
     }
 }

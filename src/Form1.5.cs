@@ -525,7 +525,9 @@ namespace VeldaRen
             if (this.CurrentHPRCMS != null & this.SettingsValidated)
             {
                 // ResultRequest and StemInfo are created when missing so the dialog always
-                // receives an element to edit.
+                // receives an element to edit; Avbryt removes what was created here.
+                bool NewResultRequest = this.CurrentHPRCMS.Element(ns + "ResultRequest") == null;
+                bool NewStemInfo = NewResultRequest || this.CurrentHPRCMS.Element(ns + "ResultRequest").Element(ns + "StemInfo") == null;
                 if (this.CurrentHPRCMS.Element(ns + "ResultRequest") == null) { this.CurrentHPRCMS.Add(new XElement(ns + "ResultRequest")); }
                 if (this.CurrentHPRCMS.Element(ns + "ResultRequest").Element(ns + "StemInfo") == null) { this.CurrentHPRCMS.Element(ns + "ResultRequest").Add(new XElement(ns + "StemInfo")); }
                 XElement XStemInfo = this.CurrentHPRCMS.Element(ns + "ResultRequest").Element(ns + "StemInfo");
@@ -552,6 +554,11 @@ namespace VeldaRen
 
                     }
                     this.UpdSettingsInfo();
+                }
+                else
+                {
+                    if (NewStemInfo) { XStemInfo.Remove(); }
+                    if (NewResultRequest) { this.CurrentHPRCMS.Element(ns + "ResultRequest").Remove(); }
                 }
 
 

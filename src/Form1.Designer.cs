@@ -1149,6 +1149,7 @@ namespace VeldaRen
             this.dgvDefCoord.TabIndex = 8;
             this.dgvDefCoord.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvDefCoord_CellValueChanged);
             this.dgvDefCoord.UserDeletingRow += new System.Windows.Forms.DataGridViewRowCancelEventHandler(this.dgvDefCoord_UserDeletingRow);
+            this.dgvDefCoord.RowsRemoved += new System.Windows.Forms.DataGridViewRowsRemovedEventHandler(this.dgvDefCoord_RowsRemoved);
             // 
             // dgvtxbCol1
             // 

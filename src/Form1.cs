@@ -389,10 +389,9 @@ namespace VeldaRen
                 // selection survives the rebuild when that index still exists. If it no longer
                 // exists, the first node is selected.
                 int selResNode = -1;
-                if (this.tvResults.Nodes.Count > 0)
+                // Under Mono a removed selected node leaves no node selected.
+                if (this.tvResults.SelectedNode != null)
                 {
-                    // This assumes a node is selected whenever the tree has nodes. A tree with
-                    // nodes but no selection throws a NullReferenceException.
                     selResNode = this.tvResults.SelectedNode.Index;
                 }
                 this.tvResults.Nodes.Clear();

@@ -698,7 +698,16 @@ namespace VeldaRen
 
         private void dataGridView1_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
-            UpdBioMassFunctions();
+            // Mono raises this while an edited new row is still the grid's new row, whose values
+            // read as empty; the rebuild then runs once the grid has added the row.
+            if (e.RowIndex == ((DataGridView)sender).NewRowIndex)
+            {
+                BeginInvoke(new Action(UpdBioMassFunctions));
+            }
+            else
+            {
+                UpdBioMassFunctions();
+            }
         }
 
         private void dataGridView1_CellEndEdit(object sender, DataGridViewCellEventArgs e)

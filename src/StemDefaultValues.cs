@@ -254,6 +254,13 @@ namespace VeldaRen
         // Funktion för att uppdatera datagridet med datan för den valda skiktguidenoden
         private void XMLtoDataGrid()
         {
+            // Mono's grid does not follow a change of the binding source's data source, and while
+            // bound it moves its current cell to the old list position, which the new list may
+            // not have. So the grid is unbound while the source changes and then handed it again.
+            // Leaving the current cell first cancels the row that Mono's grid adds to the table
+            // as soon as its new-row line is entered, as an untouched new row is on Windows.
+            dgvDBHClass.CurrentCell = null;
+            dgvDBHClass.DataSource = null;
             //Kollar om elementen i sortimenten medan trädet inte är tomt
             if (XSDV.Elements(ns + "StemDefaultsValues") != null && tvDBHClasses.SelectedNode != null)
             {
@@ -267,9 +274,6 @@ namespace VeldaRen
             {
                 bindingSource1.DataSource = null;
             }
-            // Mono's grid does not follow a change of the binding source's data source, so the
-            // grid is handed the binding source again.
-            dgvDBHClass.DataSource = null;
             dgvDBHClass.DataSource = bindingSource1;
         }
 
@@ -728,8 +732,11 @@ namespace VeldaRen
             //Skapar en ny DataTable med rätt rubriker och defaultvärden
             DataTable dT = NewDataTable();
             dT.Rows.Add();
-            // The name becomes both the tree label and the StemDefaultsID.
-            dT.TableName = "StemDefaults_" + ds.Tables.Count;
+            // The name becomes both the tree label and the StemDefaultsID, so it must be one that
+            // no table has.
+            int n = ds.Tables.Count;
+            while (ds.Tables.Contains("StemDefaults_" + n)) { n++; }
+            dT.TableName = "StemDefaults_" + n;
 
             //Tar del av den markerade noden i trädet
             if (tvDBHClasses.SelectedNode == null | tvDBHClasses.Nodes.Count == 0)

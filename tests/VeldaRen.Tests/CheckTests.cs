@@ -13,7 +13,7 @@ namespace VeldaRen.Tests
         static void TwoProducts(XDocument doc)
         {
             doc.Descendants(X + "GeographicalRestriction").First().AddAfterSelf(new XElement(X + "IncludedProducts",
-                new XElement(X + "ProductInfo", "Timmer"), new XElement(X + "ProductInfo", "Massa"), new XElement(X + "ProductInfo", "Timmer")));
+                new XElement(X + "ProductInfo", "Timmer"), new XElement(X + "ProductInfo", "Massa & Flis"), new XElement(X + "ProductInfo", "Timmer")));
         }
 
         [Fact]
@@ -25,7 +25,7 @@ namespace VeldaRen.Tests
                 h.Then(Harness.Pressing("OK"));
                 h.Click("kontrolleraInställningsdokumentToolStripMenuItem");
                 Assert.Contains("Timmer, ", h.Seen.Last());
-                Assert.Equal(new[] { "Timmer", "Massa" }, h.El("IncludedProducts").Elements().Select(e => e.Value));
+                Assert.Equal(new[] { "Timmer", "Massa & Flis" }, h.El("IncludedProducts").Elements().Select(e => e.Value));
                 Assert.Equal("Inställningsdokumentet kontrollerat", h.Label("lblCheckResult"));
             }
         }

@@ -85,6 +85,24 @@ namespace VeldaRen.Tests
         }
 
         [Fact]
+        public void SpeciesGroupEdit_AFunctionPickedInTheNewRow_IsWrittenOnOK()
+        {
+            using (Harness h = WithGranSelected())
+            {
+                h.Then(d =>
+                {
+                    Application.DoEvents();
+                    DataGridView branches = F<DataGridView>(d, "dataGridView1");
+                    Harness.Type(branches, branches.NewRowIndex, 0, "Marklund_Pine_Branches");
+                    Harness.Press(d, "OK");
+                });
+                h.Click("tsbSpecGroupEdit");
+                Assert.Equal(new[] { "Marklund_Spruce_Branches", "Marklund_Spruce_Needles", "Marklund_Pine_Branches" },
+                    h.El("HPRCMSpeciesGroup", 1).Descendants(X + "BMFStemResidual").Select(f => f.Element(X + "Function").Value));
+            }
+        }
+
+        [Fact]
         public void ResultEdit_OKOnlyForACompleteRequest_AndReplacesTheResultInPlace()
         {
             using (Harness h = new Harness())
@@ -171,6 +189,70 @@ namespace VeldaRen.Tests
                 string error = null;
                 h.Doc.Validate(h.Get<XmlSchemaSet>("HPRCMSSchemaSet"), (o, e) => error = error ?? e.Message);
                 Assert.Null(error);
+            }
+        }
+
+        static int[] TableRows(Harness h)
+        {
+            return h.El("HPRCMSettings").Elements(X + "StemDefaultValues").Select(t => t.Elements(X + "DBHClassDefaults").Count()).ToArray();
+        }
+
+        [Fact]
+        public void StemValues_SwitchingTablesFromALaterRow_AndRemovingEveryTable()
+        {
+            using (Harness h = new Harness())
+            {
+                h.Click("nyttToolStripMenuItem");
+                h.Then(d =>
+                {
+                    Application.DoEvents();
+                    TreeView tables = F<TreeView>(d, "tvDBHClasses");
+                    DataGridView grid = F<DataGridView>(d, "dgvDBHClass");
+                    Harness.Field<ToolStripButton>(d, "tsbAdd").PerformClick();
+                    tables.SelectedNode = tables.Nodes[0];
+                    grid.CurrentCell = grid.Rows[2].Cells[1];
+                    tables.SelectedNode = tables.Nodes[1];
+                    Assert.Equal(1, grid.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
+                    Harness.Press(d, "OK");
+                });
+                h.Click("btnStemValues");
+                Assert.Equal(new[] { 3, 1 }, TableRows(h));
+                h.Then(d =>
+                {
+                    Application.DoEvents();
+                    DataGridView grid = F<DataGridView>(d, "dgvDBHClass");
+                    grid.CurrentCell = grid.Rows[2].Cells[1];
+                    Harness.Field<ToolStripButton>(d, "tsbRemove").PerformClick();
+                    Harness.Field<ToolStripButton>(d, "tsbRemove").PerformClick();
+                    Assert.Empty(F<TreeView>(d, "tvDBHClasses").Nodes);
+                    Harness.Press(d, "OK");
+                });
+                h.Click("btnStemValues");
+                Assert.Empty(TableRows(h));
+            }
+        }
+
+        [Fact]
+        public void StemValues_ANewTableGetsANameNoTableHas()
+        {
+            using (Harness h = new Harness())
+            {
+                h.Click("nyttToolStripMenuItem");
+                h.Then(d =>
+                {
+                    Application.DoEvents();
+                    TreeView tables = F<TreeView>(d, "tvDBHClasses");
+                    ToolStripButton add = Harness.Field<ToolStripButton>(d, "tsbAdd");
+                    add.PerformClick();
+                    add.PerformClick();
+                    tables.SelectedNode = tables.Nodes[1];
+                    Harness.Field<ToolStripButton>(d, "tsbRemove").PerformClick();
+                    add.PerformClick();
+                    Harness.Press(d, "OK");
+                });
+                h.Click("btnStemValues");
+                Assert.Equal(new[] { "Standard", "StemDefaults_2", "StemDefaults_3" },
+                    h.Doc.Descendants(X + "StemDefaultsID").Select(t => t.Value).Distinct().OrderBy(t => t));
             }
         }
     }

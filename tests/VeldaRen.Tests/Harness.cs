@@ -22,6 +22,7 @@ namespace VeldaRen.Tests
         readonly Queue<Action<Form>> answers = new Queue<Action<Form>>();
         readonly List<string> seen = new List<string>();
         readonly Timer timer = new Timer();
+        Exception failure;
 
         public Harness()
         {
@@ -50,8 +51,7 @@ namespace VeldaRen.Tests
         {
             timer.Start();
             typeof(Form1).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Form, new object[] { sender, args });
-            timer.Stop();
-            Application.DoEvents();
+            Done();
         }
 
         /// <summary>Ends a label edit of the selected node of a tree as its TreeView does.</summary>
@@ -99,8 +99,17 @@ namespace VeldaRen.Tests
             timer.Start();
             object item = typeof(Form1).GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Form);
             if (item is ToolStripItem) { ((ToolStripItem)item).PerformClick(); } else { ((Button)item).PerformClick(); }
+            Done();
+        }
+
+        /// <summary>Ends a click: what failed inside a modal window fails the test here.</summary>
+        void Done()
+        {
             timer.Stop();
             Application.DoEvents();
+            Exception f = failure;
+            failure = null;
+            if (f != null) { throw new InvalidOperationException("Failed in a modal window: " + f.Message, f); }
         }
 
         /// <summary>
@@ -119,7 +128,11 @@ namespace VeldaRen.Tests
             {
                 seen.Add(MessageText(modal));
                 if (answers.Count == 0) { seen[seen.Count - 1] = "unanswered: " + seen[seen.Count - 1]; modal.Close(); }
-                else { answers.Dequeue()(modal); }
+                else
+                {
+                    try { answers.Dequeue()(modal); }
+                    catch (Exception e) { failure = failure ?? e; modal.Close(); }
+                }
             }));
         }
 

@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using System.Xml.Linq;
+using System.Xml.Schema;
 using Xunit;
 
 namespace VeldaRen.Tests
@@ -117,6 +118,30 @@ namespace VeldaRen.Tests
                 Assert.Null(h.Doc.Descendants(X + "ResultRequest").FirstOrDefault());
                 Assert.Empty(tv.Nodes);
                 Assert.Equal("Inställningsdokumentet validerat", h.Label("lblValResult"));
+            }
+        }
+
+        [Fact]
+        public void Results_NewAfterRemove_GoesIntoTheResultRequest_AlsoAnEmptyOne()
+        {
+            using (Harness h = new Harness())
+            {
+                h.Click("nyttToolStripMenuItem");
+                TreeView tv = h.Tree("tvResults");
+                Func<string[]> results = () => h.Doc.Descendants(X + "ResultRequest").Single().Elements().Select(r => r.Element(X + "ResultTitle").Value).ToArray();
+                tv.SelectedNode = tv.Nodes[0];
+                h.Click("tsbResultRemove");
+                h.Click("tsbResultNew");
+                Assert.Equal(new[] { "Stubbar", "Nytt resultat" }, results());
+                Assert.Equal(results(), Texts(tv));
+                string error = null;
+                h.Doc.Validate(h.Get<XmlSchemaSet>("HPRCMSSchemaSet"), (o, e) => error = error ?? e.Message);
+                Assert.Null(error);
+                h.OpenEdited("Default_Marklund_20130210", d => d.Descendants(X + "ResultRequest").Single().RemoveNodes());
+                Assert.Empty(tv.Nodes);
+                h.Click("tsbResultNew");
+                Assert.Equal(new[] { "Nytt resultat" }, results());
+                Assert.Equal(results(), Texts(tv));
             }
         }
     }

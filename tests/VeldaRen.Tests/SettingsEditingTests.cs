@@ -94,7 +94,7 @@ namespace VeldaRen.Tests
         }
 
         [Fact]
-        public void DefaultCoordinateGrid_WritesWholeNumbers_PutsBackOthers_AndDeletingRemovesIt()
+        public void DefaultCoordinateGrid_WritesWholeNumbers_PutsBackOthers_AndTheDeleteKeyRemovesIt()
         {
             using (Harness h = new Harness())
             {
@@ -108,9 +108,12 @@ namespace VeldaRen.Tests
                 Assert.Equal("61|0|250", string.Join("|", coord.Elements().Select(e => e.Value)));
                 Assert.Equal("0", grid.Rows[0].Cells[1].Value.ToString());
                 grid.Rows[0].Selected = true;
-                h.Raise("dgvDefCoord_UserDeletingRow", grid, new DataGridViewRowCancelEventArgs(grid.Rows[0]));
+                Harness.Call(grid, "OnKeyDown", new KeyEventArgs(Keys.Delete));
                 Assert.Null(h.Doc.Descendants(X + "DefaultCoordinate").FirstOrDefault());
+                Assert.Equal(1, grid.Rows.Count);
                 Assert.Null(grid.Rows[0].Cells[0].Value);
+                h.Tree("tvItems").SelectedNode = h.Tree("tvItems").Nodes[0];
+                Assert.Equal("Ny installning", h.Get<TextBox>("tbHPRCMSTitle").Text);
             }
         }
 
@@ -241,6 +244,20 @@ namespace VeldaRen.Tests
                 Assert.Equal("62,17", points());
                 grid.Rows.RemoveAt(0);
                 Assert.Null(item.Element(X + "GeographicalRestriction"));
+            }
+        }
+
+        [Fact]
+        public void RestrictionGrid_DeletingTheLastPointOfALaterItem_LeavesTheNoteHidden()
+        {
+            using (Harness h = new Harness())
+            {
+                h.OpenEdited("Default_Marklund_20130210", TwoSettings);
+                h.Tree("tvItems").SelectedNode = h.Tree("tvItems").Nodes[0].Nodes[1];
+                DataGridView grid = h.Get<DataGridView>("dgvGeogrRestr");
+                while (grid.Rows.Count > 1) { grid.Rows.RemoveAt(0); }
+                Assert.Null(h.El("HPRCMSettingsItem", 1).Element(X + "GeographicalRestriction"));
+                Assert.False(h.Get<Label>("lblGeogRestrDefault").Visible);
             }
         }
 

@@ -77,6 +77,21 @@ namespace VeldaRen.Tests
         }
 
         [Fact]
+        public void Open_Avbryt_ChangesNothing()
+        {
+            using (Harness h = new Harness())
+            {
+                h.Click("nyttToolStripMenuItem");
+                string before = h.Doc.ToString();
+                h.Then(Harness.Pressing("Cancel"));
+                h.Click("öppnaToolStripMenuItem");
+                Assert.Equal(before, h.Doc.ToString());
+                Assert.Equal("Default Marklund", h.Tree("tvItems").Nodes[0].Text);
+                Assert.Single(h.Tree("tvItems").Nodes[0].Nodes);
+            }
+        }
+
+        [Fact]
         public void Open_SchemaFault_GivesTheRedLabelAndDisabledGroups()
         {
             using (Harness h = new Harness())

@@ -112,5 +112,23 @@ namespace VeldaRen.Tests
                 Assert.Empty(tv.Nodes);
             }
         }
+
+        [Fact]
+        public void StemInfo_Avbryt_LeavesTheDocumentAsItWas()
+        {
+            using (Harness h = new Harness())
+            {
+                string blank = h.Doc.ToString();
+                h.Then(Harness.Pressing("Avbryt"));
+                h.Click("tsbStemInfo");
+                Assert.Equal(blank, h.Doc.ToString());
+                h.Then(Choosing("StemVolume", "Solid volume on bark"));
+                h.Click("tsbStemInfo");
+                string chosen = h.Doc.ToString();
+                h.Then(Harness.Pressing("Avbryt"));
+                h.Click("tsbStemInfo");
+                Assert.Equal(chosen, h.Doc.ToString());
+            }
+        }
     }
 }
