@@ -473,7 +473,7 @@ namespace VeldaRen
             this.tlp4.RowStyles.Add(new System.Windows.Forms.RowStyle());
             this.tlp4.RowStyles.Add(new System.Windows.Forms.RowStyle());
             this.tlp4.RowStyles.Add(new System.Windows.Forms.RowStyle());
-            this.tlp4.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 20F));
+            this.tlp4.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.tlp4.Size = new System.Drawing.Size(187, 168);
             this.tlp4.TabIndex = 13;
             // 

@@ -189,7 +189,6 @@ namespace VeldaRen
             this.gbStemComponents.Controls.Add(this.cbTopThin);
             this.gbStemComponents.Controls.Add(this.cbBranches);
             this.gbStemComponents.Controls.Add(this.cbNeedles);
-            this.gbStemComponents.Dock = System.Windows.Forms.DockStyle.Fill;
             this.gbStemComponents.Location = new System.Drawing.Point(448, 3);
             this.gbStemComponents.MinimumSize = new System.Drawing.Size(110, 0);
             this.gbStemComponents.Name = "gbStemComponents";

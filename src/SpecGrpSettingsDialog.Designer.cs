@@ -197,7 +197,6 @@ namespace VeldaRen
             this.tableLayoutPanel8.Controls.Add(this.nudHVAverage, 1, 0);
             this.tableLayoutPanel8.Controls.Add(this.tlpHVDetailed, 2, 0);
             this.tableLayoutPanel8.Controls.Add(this.cbxHeatValue, 0, 0);
-            this.tableLayoutPanel8.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel8.Location = new System.Drawing.Point(3, 16);
             this.tableLayoutPanel8.Name = "tableLayoutPanel8";
             this.tableLayoutPanel8.RowCount = 1;
@@ -429,7 +428,6 @@ namespace VeldaRen
             this.tableLayoutPanel3.Controls.Add(this.nudDRDAverage, 1, 0);
             this.tableLayoutPanel3.Controls.Add(this.tlpDRDDetailed, 2, 0);
             this.tableLayoutPanel3.Controls.Add(this.cbxDRD, 0, 0);
-            this.tableLayoutPanel3.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel3.Location = new System.Drawing.Point(3, 16);
             this.tableLayoutPanel3.Name = "tableLayoutPanel3";
             this.tableLayoutPanel3.RowCount = 1;
@@ -818,7 +816,6 @@ namespace VeldaRen
             this.tableLayoutPanel7.Controls.Add(this.nudMCAverage, 1, 0);
             this.tableLayoutPanel7.Controls.Add(this.tlpMCDetailed, 2, 0);
             this.tableLayoutPanel7.Controls.Add(this.cbxMoisture, 0, 0);
-            this.tableLayoutPanel7.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel7.Location = new System.Drawing.Point(3, 16);
             this.tableLayoutPanel7.Name = "tableLayoutPanel7";
             this.tableLayoutPanel7.RowCount = 1;
@@ -1084,7 +1081,6 @@ namespace VeldaRen
             this.tlpHarvestingPrognose.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
             this.tlpHarvestingPrognose.Controls.Add(this.nudHarvestingPrognose, 1, 0);
             this.tlpHarvestingPrognose.Controls.Add(this.cbxHarvestingPrognose, 0, 0);
-            this.tlpHarvestingPrognose.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tlpHarvestingPrognose.Location = new System.Drawing.Point(3, 16);
             this.tlpHarvestingPrognose.Name = "tlpHarvestingPrognose";
             this.tlpHarvestingPrognose.RowCount = 1;
