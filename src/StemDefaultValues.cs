@@ -257,9 +257,6 @@ namespace VeldaRen
             // Mono's grid does not follow a change of the binding source's data source, and while
             // bound it moves its current cell to the old list position, which the new list may
             // not have. So the grid is unbound while the source changes and then handed it again.
-            // Leaving the current cell first cancels the row that Mono's grid adds to the table
-            // as soon as its new-row line is entered, as an untouched new row is on Windows.
-            dgvDBHClass.CurrentCell = null;
             dgvDBHClass.DataSource = null;
             //Kollar om elementen i sortimenten medan trädet inte är tomt
             if (XSDV.Elements(ns + "StemDefaultsValues") != null && tvDBHClasses.SelectedNode != null)
