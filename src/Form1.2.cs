@@ -153,7 +153,7 @@ namespace VeldaRen
 
         /// <summary>
         /// Shows the result request that matches the node selected in tvResults. The node index is
-        /// used as a position among all child nodes of ResultRequest. The text box is cleared
+        /// used as a position among the child elements of ResultRequest. The text box is cleared
         /// first, so an unknown request type or an out-of-range index leaves it empty.
         /// </summary>
         private void UpdResultInfo()
@@ -163,7 +163,7 @@ namespace VeldaRen
 
             if (resultRequest != null & tvResults.SelectedNode != null)
             {
-                IEnumerable<XNode> resultNode = resultRequest.Nodes();
+                IEnumerable<XNode> resultNode = resultRequest.Elements();
                 if (resultNode.Count() > 0)
                 {
                     string resLogg = "";
@@ -584,6 +584,7 @@ namespace VeldaRen
                             (HPRCMSpeciesGroup.ElementAt(tvSpecGroup.SelectedNode.Index)).ReplaceWith(sgsDlg.XSG);
                             UpdSettingsItemInfo();
                         }
+                        sgsDlg.Dispose();
                     }
                 }
             }

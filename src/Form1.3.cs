@@ -254,8 +254,8 @@ namespace VeldaRen
                         {
                             if (lst1.ElementAt(j).Element(ns + "SiteIndex") != null)
                             {
-                                // Value.ToString() uses the current culture, so the decimal
-                                // separator in the file follows the machine's regional settings.
+                                // Value.ToString() uses the current culture, whose decimal
+                                // separator the constructor sets to ".".
                                 lst1.ElementAt(j).Element(ns + "SiteIndex").AddAfterSelf(new XElement(ns + ("ChipSolidVolumeFraction"), nudChipSolVolCont.Value.ToString()));
                             }
                             else
@@ -418,12 +418,20 @@ namespace VeldaRen
                 // fetched.
                 xrs.DtdProcessing = DtdProcessing.Parse;
                 xrs.XmlResolver = null;
-                // The tree indices are used on Nodes(), so an indented file's whitespace must not
-                // become text nodes.
+                // First nodes are read as elements (SiteIndex), so an indented file's whitespace
+                // must not become text nodes.
                 xrs.IgnoreWhitespace = true;
                 using (XmlReader xr = XmlReader.Create(openFileDialog1.FileName, xrs))
                 {
-                    XHPRCMS = XDocument.Load(xr);
+                    // A file that is not XML is reported, and the current document is shown again.
+                    try
+                    {
+                        XHPRCMS = XDocument.Load(xr);
+                    }
+                    catch (XmlException ex)
+                    {
+                        MessageBox.Show(ex.Message, "Felmeddelande", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    }
                 }
                 // The validation result gates most edit actions. Those handlers do nothing while
                 // SettingsValidated is false.
@@ -460,9 +468,8 @@ namespace VeldaRen
                         XElement xe = lst1.ElementAt(j).Element(ns + "IncludedProducts");
                         if (xe != null & tvIncProd.SelectedNode != null)
                         {
-                            // The tree index is used on Nodes(), which includes comments and text
-                            // nodes. The cast assumes IncludedProducts holds only elements.
-                            XElement xe1 = (XElement)xe.Nodes().ElementAt(tvIncProd.SelectedNode.Index);
+                            // The tree index is used on the elements, so a comment is skipped.
+                            XElement xe1 = xe.Elements().ElementAt(tvIncProd.SelectedNode.Index);
                             if (e.Label != null & e.Label != "")
                             {
                                 xe1.Value = e.Label;
@@ -496,13 +503,13 @@ namespace VeldaRen
                                 {
                                     // Removing the only product removes the whole IncludedProducts
                                     // element, so it never stays empty.
-                                    if (xe.Nodes().Count() <= 1)
+                                    if (xe.Elements().Count() <= 1)
                                     {
                                         xe.Remove();
                                     }
                                     else
                                     {
-                                        xe.Nodes().ElementAt(tvIncProd.SelectedNode.Index).Remove();
+                                        xe.Elements().ElementAt(tvIncProd.SelectedNode.Index).Remove();
                                     }
                                     UpdSettingsItemInfo();
                                 }
@@ -544,7 +551,7 @@ namespace VeldaRen
                                 {
                                     XElement xe = lst1.ElementAt(j).Element(ns + ("IncludedProducts"));
                                     // The new product goes right after the selected one.
-                                    xe.Nodes().ElementAt(tvIncProd.SelectedNode.Index).AddAfterSelf(new XElement(ns + ("ProductInfo"), "Ny Produkt"));
+                                    xe.Elements().ElementAt(tvIncProd.SelectedNode.Index).AddAfterSelf(new XElement(ns + ("ProductInfo"), "Ny Produkt"));
                                 }
                                 else
                                 {
@@ -597,7 +604,7 @@ namespace VeldaRen
                             if (tvIncProd.SelectedNode != null)
                             {
                                 XElement xe = lst1.ElementAt(j).Element(ns + ("IncludedProducts"));
-                                xe.Nodes().ElementAt(tvIncProd.SelectedNode.Index).AddAfterSelf(new XElement(ns + ("ProductInfo"), IncProdDlg.SelectedProduct));
+                                xe.Elements().ElementAt(tvIncProd.SelectedNode.Index).AddAfterSelf(new XElement(ns + ("ProductInfo"), IncProdDlg.SelectedProduct));
                             }
                             else
                             {
@@ -609,6 +616,7 @@ namespace VeldaRen
                         UpdSettingsItemInfo();
                     }
                 }
+                IncProdDlg.Dispose();
             }
         }
         private void tsbSpeciesGroupGet_Click(object sender, EventArgs e)
@@ -651,6 +659,7 @@ namespace VeldaRen
                         UpdSettingsItemInfo();
                     }
                 }
+                IncProdDlg.Dispose();
             }
         }
         private void tvResults_AfterSelect(object sender, TreeViewEventArgs e)
@@ -674,9 +683,8 @@ namespace VeldaRen
                     XElement xe = CurrentHPRCMS.Element(ns + ("ResultRequest"));
                     if (xe != null & tvResults.SelectedNode != null)
                     {
-                        // The tree index is used on Nodes(), so the cast assumes ResultRequest
-                        // holds only elements.
-                        XElement xe1 = (XElement)xe.Nodes().ElementAt(tvResults.SelectedNode.Index);
+                        // The tree index is used on the elements, so a comment is skipped.
+                        XElement xe1 = xe.Elements().ElementAt(tvResults.SelectedNode.Index);
                         if (e.Label != null & e.Label != "")
                         {
                             xe1.Element(ns + "ResultTitle").Value = e.Label;
@@ -705,7 +713,7 @@ namespace VeldaRen
                     // StemInfo is kept as the last child, so a new result goes in before it.
                     if (xe.Elements().Any() && xe.Elements().Last().Name.LocalName == ("StemInfo"))
                     {
-                        xe.Nodes().Last().AddBeforeSelf(ResReq);
+                        xe.Elements().Last().AddBeforeSelf(ResReq);
                     }
                     else
                     {
@@ -740,7 +748,7 @@ namespace VeldaRen
                                 tvResults.SelectedNode.Remove();
                                 // An emptied ResultRequest is removed, so the document keeps no
                                 // empty container.
-                                if (xe.Nodes().Count() == 0)
+                                if (xe.Elements().Count() == 0)
                                 {
                                     xe.Remove();
                                     UpdResultInfo();
@@ -778,9 +786,10 @@ namespace VeldaRen
                                 {
                                     // The dialog's result element replaces the original in place,
                                     // so the order of results is kept.
-                                    xe.Nodes().ElementAt(tvResults.SelectedNode.Index).ReplaceWith(ResultRequestDlg.XRR);
+                                    xe.Elements().ElementAt(tvResults.SelectedNode.Index).ReplaceWith(ResultRequestDlg.XRR);
                                     UpdSettingsInfo();
                                 }
+                                ResultRequestDlg.Dispose();
                             }
                         }
                     }

@@ -130,7 +130,7 @@ namespace VeldaRen {
                                 }
                             }
                             else {
-                                r.Cells[0].Value = els.ElementAt(i).Element(ns + "GeographicalRestriction").Descendants(ns + "Latitude").First().Value.ToString();
+                                r.Cells[0].Value = els.ElementAt(i).Element(ns + "GeographicalRestriction").Elements(ns + "RestrictionPoint").ElementAt(rp).Element(ns + "Latitude").Value.ToString();
                             }
                             currValue = -1;
                             if (r.Cells[1].Value != null) {
@@ -148,7 +148,7 @@ namespace VeldaRen {
                                 }
                             }
                             else {
-                                r.Cells[1].Value = els.ElementAt(i).Element(ns + "GeographicalRestriction").Descendants(ns + "Longitude").First().Value.ToString();
+                                r.Cells[1].Value = els.ElementAt(i).Element(ns + "GeographicalRestriction").Elements(ns + "RestrictionPoint").ElementAt(rp).Element(ns + "Longitude").Value.ToString();
                             }
                             rp++;
                         }
@@ -200,7 +200,7 @@ namespace VeldaRen {
                         if (els.ElementAt(i).Element(ns + "GeographicalRestriction") != null) {
                             if (els.ElementAt(i).Element(ns + "GeographicalRestriction").Elements(ns + "RestrictionPoint") != null) {
                                 for (int j = 0; j < e.RowCount; j++) {
-                                    els.ElementAt(i).Element(ns + "GeographicalRestriction").Elements(ns + "RestrictionPoint").ElementAt(e.RowIndex + j).Remove();
+                                    els.ElementAt(i).Element(ns + "GeographicalRestriction").Elements(ns + "RestrictionPoint").ElementAt(e.RowIndex).Remove();
                                 }
                                 if (els.ElementAt(i).Element(ns + "GeographicalRestriction").Elements(ns + "RestrictionPoint").Count() == 0) {
                                     els.ElementAt(i).Element(ns + "GeographicalRestriction").Remove();

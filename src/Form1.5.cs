@@ -273,11 +273,12 @@ namespace VeldaRen
                         foreach (var certficiat in MyCertStore.Certificates)
                         {
                             String SubjectDN = certficiat.Subject;
-                            // The certificate Subject is cut at the first comma, e.g. "CN=Signer,
-                            // O=Org" becomes "CN=Signer". The comparison with the name text in the
-                            // signature is then exact and case sensitive.
+                            // The name in the signature is the whole Subject, as signing writes it,
+                            // or only its first part: the Subject cut at the first comma, e.g.
+                            // "CN=Signer, O=Org" becomes "CN=Signer". Both comparisons are exact and
+                            // case sensitive.
                             SubjectDN = SubjectDN.Split(',')[0];  //Plockar ut första - CN-delen
-                            if (String.Equals(SubjNameInSign, SubjectDN))
+                            if (String.Equals(SubjNameInSign, certficiat.Subject) || String.Equals(SubjNameInSign, SubjectDN))
                             {
                                 MySignCertificate = certficiat;
                                 break;
@@ -586,7 +587,16 @@ namespace VeldaRen
                     Wait.Show();
                     Wait.Refresh();
                 }
-                XDocument XHPRDoc = XDocument.Load(fd.FileName);
+                XDocument XHPRDoc = null;
+                // A file that is not XML is reported, and the wait window is closed below.
+                try
+                {
+                    XHPRDoc = XDocument.Load(fd.FileName);
+                }
+                catch (XmlException ex)
+                {
+                    MessageBox.Show(ex.Message, "Felmeddelande", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                }
 
                 // Validera inlästa hpr-dokumentet
                 if (XHPRDoc != null && ValidateHPRMessage(XHPRDoc))

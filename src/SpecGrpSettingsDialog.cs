@@ -591,7 +591,7 @@ namespace VeldaRen
                     // Column 1 (from-DBH) must parse as a non-negative whole number and column 2
                     // (factor) as a decimal. Any other text cancels the edit. Empty text is let
                     // through.
-                    if (dataGrid.CurrentCell.ColumnIndex == 1 && dataGrid.CurrentCell.Value != null
+                    if (dataGrid.CurrentCell.ColumnIndex == 1
                         && dataGrid.CurrentCell.EditedFormattedValue.ToString() != "")
                     {
                         uint j;
@@ -602,7 +602,7 @@ namespace VeldaRen
 
                     }
 
-                    if (dataGrid.CurrentCell.ColumnIndex == 2 && dataGrid.CurrentCell.Value != null
+                    if (dataGrid.CurrentCell.ColumnIndex == 2
                         && dataGrid.CurrentCell.EditedFormattedValue.ToString() != "")
                     {
                         decimal j;
@@ -730,13 +730,13 @@ namespace VeldaRen
                 // Grid row i stands for the i-th BMFStemResidual element. Elements are removed
                 // only when every removed row index has a matching element. For example, removing
                 // rows 2 and 3 (RowIndex 2, RowCount 2) needs at least 4 elements, since 4 > 2 + 2
-                // - 1.
+                // - 1. Each removal moves the next element to RowIndex.
                 if (XSG.Element(ns + "BioMassFunctions") != null
                     && XSG.Element(ns + "BioMassFunctions").Elements(ns + "BMFStemResidual").Count() > e.RowIndex + e.RowCount - 1)
                 {
                     for (int i = 0; i < e.RowCount; i++)
                     {
-                        XSG.Element(ns + "BioMassFunctions").Elements(ns + "BMFStemResidual").ElementAt(e.RowIndex + i).Remove();
+                        XSG.Element(ns + "BioMassFunctions").Elements(ns + "BMFStemResidual").ElementAt(e.RowIndex).Remove();
                     }
                 }
             }
@@ -755,7 +755,7 @@ namespace VeldaRen
                 {
                     for (int i = 0; i < e.RowCount; i++)
                     {
-                        XSG.Element(ns + "BioMassFunctions").Elements(ns + "BMFStump").ElementAt(e.RowIndex + i).Remove();
+                        XSG.Element(ns + "BioMassFunctions").Elements(ns + "BMFStump").ElementAt(e.RowIndex).Remove();
                     }
                 }
             }

@@ -296,16 +296,17 @@ namespace VeldaRen
         //Händelse när man ska ändra OptimizationDirectional namnet
         private void cbxOptimization_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (UpdUI == true) { return; }
-            // Requires a selected node, because the combo box edits the Optimization of that
-            // table.
+            // Without a selected node there is no table whose Optimization the combo box edits.
+            if (UpdUI == true || tvDBHClasses.SelectedNode == null) { return; }
             XSDV.Elements(ns + "StemDefaultValues").ElementAt(tvDBHClasses.SelectedNode.Index).Element(ns + "Optimization").Value = cbxOptimization.SelectedItem.ToString();
         }
 
         private void tvDBHClasses_AfterLabelEdit(object sender, NodeLabelEditEventArgs e)
         {
             //Kollar så label inte är null eller tom text- dvs något har skrivits
-            if (e.Label != null && e.Label != "")
+            // A name that another table already has is refused like an empty one, before
+            // anything is renamed.
+            if (e.Label != null && e.Label != "" && ds.Tables.Cast<DataTable>().All(t => t.TableName != e.Label))
             {
                 //Ändrar namnet
                 XSDV.Elements(ns + "StemDefaultValues").ElementAt(tvDBHClasses.SelectedNode.Index).Element(ns + "StemDefaultsID").Value = e.Label;
@@ -511,6 +512,12 @@ namespace VeldaRen
                 lines = lines.Where(line => line != "").ToArray();
             }
 
+            // With no cell selected there is nowhere to paste.
+            if (dgvDBHClass.SelectedCells.Count == 0)
+            {
+                return;
+            }
+
             //sparar index för markerade cellerna, 
             int rowIndex = dgvDBHClass.SelectedCells[0].RowIndex;
             // Only the single-cell branch uses these, as the top-left corner of the pasted block.
@@ -589,11 +596,11 @@ namespace VeldaRen
                         String thisItem = tokens[j].Replace(",", ".");
 
                         //fyll zero med 0 om nått är fel
-                        if (thisItem == "" && j != TaperColIndex)
+                        if (thisItem == "" && colIndex + j != TaperColIndex)
                         {
                             thisItem = "0";
                         }
-                        if (j == TaperColIndex)
+                        if (colIndex + j == TaperColIndex)
                         {
                             if (thisItem == "")
                             {
@@ -617,6 +624,8 @@ namespace VeldaRen
 
                 foreach (DataGridViewCell cell in dgvDBHClass.SelectedCells)
                 {
+                    // Each cell starts from the pasted value, not from what an earlier cell got.
+                    thisItem = token[0].Replace(",", ".");
                     if ((thisItem == "" || thisItem == null) && cell.ColumnIndex != TaperColIndex)
                     {
                         thisItem = "0";
@@ -701,6 +710,10 @@ namespace VeldaRen
 
         private void dataGridView1_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
         {
+            // The grid reuses its editing control, so the handlers are taken off before they are
+            // added again.
+            dgvDBHClass.EditingControl.KeyPress -= new KeyPressEventHandler(EditingControl_KeyPress);
+            dgvDBHClass.EditingControl.KeyDown -= new KeyEventHandler(EditingControl_KeyDown);
             dgvDBHClass.EditingControl.KeyPress += new KeyPressEventHandler(EditingControl_KeyPress);
             dgvDBHClass.EditingControl.KeyDown += new KeyEventHandler(EditingControl_KeyDown);
         }

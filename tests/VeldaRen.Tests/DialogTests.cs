@@ -225,6 +225,7 @@ namespace VeldaRen.Tests
                     Harness.Field<ToolStripButton>(d, "tsbRemove").PerformClick();
                     Harness.Field<ToolStripButton>(d, "tsbRemove").PerformClick();
                     Assert.Empty(F<TreeView>(d, "tvDBHClasses").Nodes);
+                    F<ComboBox>(d, "cbxOptimization").SelectedItem = "Volume";
                     Harness.Press(d, "OK");
                 });
                 h.Click("btnStemValues");
@@ -233,7 +234,7 @@ namespace VeldaRen.Tests
         }
 
         [Fact]
-        public void StemValues_ANewTableGetsANameNoTableHas()
+        public void StemValues_ANewTableGetsANameNoTableHas_AndARenameToOneIsRefused()
         {
             using (Harness h = new Harness())
             {
@@ -248,6 +249,13 @@ namespace VeldaRen.Tests
                     tables.SelectedNode = tables.Nodes[1];
                     Harness.Field<ToolStripButton>(d, "tsbRemove").PerformClick();
                     add.PerformClick();
+                    tables.SelectedNode = tables.Nodes[1];
+                    tables.SelectedNode.BeginEdit();
+                    Application.DoEvents();
+                    Harness.Find<TextBox>(tables, t => t.Visible).Text = "Standard";
+                    tables.SelectedNode.EndEdit(false);
+                    Application.DoEvents();
+                    Assert.Equal(new[] { "Standard", "StemDefaults_2", "StemDefaults_3" }, tables.Nodes.Cast<TreeNode>().Select(n => n.Text));
                     Harness.Press(d, "OK");
                 });
                 h.Click("btnStemValues");

@@ -73,7 +73,7 @@ namespace VeldaRen.Tests
         }
 
         [Fact]
-        public void OtherNamespace_And_SchemaFault_AreRefusedAndAddNothing()
+        public void OtherNamespace_SchemaFault_And_NotXml_AreRefusedAndAddNothing()
         {
             using (Harness h = Loaded(Message("urn:other", true), Harness.Pressing("OK")))
             {
@@ -81,6 +81,11 @@ namespace VeldaRen.Tests
                 h.Then(Harness.ChoosingFile(Harness.TempFile(Message(Harness.Ns, false), ".hpr"))).Then(Harness.Pressing("OK"));
                 h.Click("läsInHPRdefinitionerToolStripMenuItem");
                 Assert.Contains("SpeciesGroupInfo", h.Seen.Last());
+                // Over 3,000,000 bytes, so the wait window is shown first.
+                h.Then(Harness.ChoosingFile(Harness.TempFile(new string('x', 3000001), ".hpr"))).Then(Harness.Pressing("OK"));
+                h.Click("läsInHPRdefinitionerToolStripMenuItem");
+                Assert.Equal(6, h.Seen.Count);
+                Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is Wait && f.Visible);
                 Assert.Empty(Defined(h, "DefinedProducts"));
                 Assert.Empty(Defined(h, "DefinedSpecies"));
                 Assert.False(h.Get<ToolStripButton>("tsbIncProdGet").Visible);

@@ -27,6 +27,7 @@ namespace VeldaRen.Tests
                 XElement item = h.El("HPRCMSettingsItem");
                 h.Click("tsbIncProdNew");
                 Assert.Equal("IncludedProducts", item.Element(X + "HPRCMSpeciesGroup").ElementsBeforeSelf().Last().Name.LocalName);
+                item.Element(X + "IncludedProducts").AddFirst(new XComment("kommentar"));
                 h.Rename("tvIncProd", "Timmer");
                 h.Click("tsbIncProdNew");
                 tv.SelectedNode = tv.Nodes[1];
@@ -84,12 +85,16 @@ namespace VeldaRen.Tests
         }
 
         [Fact]
-        public void Results_NewBeforeStemInfo_RenameDragRemove_AndSelectingFillsTheInfoBox()
+        public void Results_NewBeforeStemInfo_RenameDragRemove_AndSelectingFillsTheInfoBox_PastAComment()
         {
             using (Harness h = new Harness())
             {
-                h.OpenEdited("Default_Marklund_20130210", d => d.Descendants(X + "ResultRequest").First().Add(
-                    new XElement(X + "StemInfo", new XElement(X + "StemVolume", new XAttribute("Quantity", "Solid volume under bark")))));
+                h.OpenEdited("Default_Marklund_20130210", d =>
+                {
+                    XElement r = d.Descendants(X + "ResultRequest").First();
+                    r.AddFirst(new XComment("först"));
+                    r.Add(new XElement(X + "StemInfo", new XElement(X + "StemVolume", new XAttribute("Quantity", "Solid volume under bark"))), new XComment("sist"));
+                });
                 TreeView tv = h.Tree("tvResults");
                 RichTextBox info = h.Get<RichTextBox>("rtxbResultInfo");
                 Assert.Equal(new[] { "Grot", "Stubbar", "StemInfo" }, Texts(tv));

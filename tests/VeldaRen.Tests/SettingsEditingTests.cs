@@ -239,6 +239,8 @@ namespace VeldaRen.Tests
                 Harness.Type(grid, 1, 0, "-1");
                 Assert.Equal("58,14;62,17", points());
                 Assert.Equal("62", grid.Rows[1].Cells[0].Value.ToString());
+                Harness.Type(grid, 1, 1, "");
+                Assert.Equal("17", grid.Rows[1].Cells[1].Value.ToString());
                 Assert.Equal("Inställningsdokumentet validerat", h.Label("lblValResult"));
                 grid.Rows.RemoveAt(0);
                 Assert.Equal("62,17", points());

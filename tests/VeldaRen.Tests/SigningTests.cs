@@ -12,7 +12,7 @@ namespace VeldaRen.Tests
     /// <summary>
     /// "Signera (RSA)", "Signera (cert)" and "Verifiera". The key container and the certificate
     /// store are the test's own: XDG_CONFIG_HOME points at a temporary folder, and the test's
-    /// certificate (subject CN=VeldaRen Test) is imported there with its private key.
+    /// certificate (subject CN=VeldaRen Test, O=VeldaRen) is imported there with its private key.
     /// </summary>
     public class SigningTests
     {
@@ -78,8 +78,9 @@ namespace VeldaRen.Tests
                     Harness.Press(d, "OK");
                 });
                 h.Click("btnSignCert");
-                Assert.Equal(new[] { "CN=VeldaRen Test|CN=VeldaRen Test" }, listed);
-                Assert.Equal("CN=VeldaRen Test", h.Doc.Descendants(Ds + "X509SubjectName").Single().Value);
+                Assert.Equal(new[] { "CN=VeldaRen Test, O=VeldaRen|CN=VeldaRen Test, O=VeldaRen" }, listed);
+                // The whole subject is written, and found again in the store when verifying.
+                Assert.Equal("CN=VeldaRen Test, O=VeldaRen", h.Doc.Descendants(Ds + "X509SubjectName").Single().Value);
                 AssertValidatesAgainstTheSchema(h);
                 Assert.Equal("Signaturen är giltig", Verify(h));
                 h.Then(Harness.Pressing("Avbryt"));

@@ -77,7 +77,7 @@ namespace VeldaRen.Tests
         }
 
         [Fact]
-        public void Open_Avbryt_ChangesNothing()
+        public void Open_AvbrytOrAFileThatIsNotXml_ChangesNothing()
         {
             using (Harness h = new Harness())
             {
@@ -88,6 +88,11 @@ namespace VeldaRen.Tests
                 Assert.Equal(before, h.Doc.ToString());
                 Assert.Equal("Default Marklund", h.Tree("tvItems").Nodes[0].Text);
                 Assert.Single(h.Tree("tvItems").Nodes[0].Nodes);
+                h.Open(Harness.TempFile("inte xml", ".xml"), Harness.Pressing("OK"));
+                Assert.Equal(3, h.Seen.Count);
+                Assert.Equal(before, h.Doc.ToString());
+                Assert.Equal("Default Marklund", h.Tree("tvItems").Nodes[0].Text);
+                Assert.Equal("Inställningsdokumentet validerat", h.Label("lblValResult"));
             }
         }
 
