@@ -22,7 +22,7 @@ namespace VeldaRen
             this.flowLayoutPanel2 = new System.Windows.Forms.FlowLayoutPanel();
             this.gbTitle = new System.Windows.Forms.GroupBox();
             this.txbTitle = new System.Windows.Forms.TextBox();
-            this.bgResultType = new System.Windows.Forms.GroupBox();
+            this.gbResultType = new System.Windows.Forms.GroupBox();
             this.cbxResultType = new System.Windows.Forms.ComboBox();
             this.gbSubset = new System.Windows.Forms.GroupBox();
             this.cbxSubset = new System.Windows.Forms.ComboBox();
@@ -43,7 +43,7 @@ namespace VeldaRen
             this.flowLayoutPanel1.SuspendLayout();
             this.flowLayoutPanel2.SuspendLayout();
             this.gbTitle.SuspendLayout();
-            this.bgResultType.SuspendLayout();
+            this.gbResultType.SuspendLayout();
             this.gbSubset.SuspendLayout();
             this.gbStemComponents.SuspendLayout();
             this.gbStumpComponent.SuspendLayout();
@@ -105,7 +105,7 @@ namespace VeldaRen
             this.flowLayoutPanel2.AutoSize = true;
             this.flowLayoutPanel2.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.flowLayoutPanel2.Controls.Add(this.gbTitle);
-            this.flowLayoutPanel2.Controls.Add(this.bgResultType);
+            this.flowLayoutPanel2.Controls.Add(this.gbResultType);
             this.flowLayoutPanel2.Controls.Add(this.gbSubset);
             this.flowLayoutPanel2.Controls.Add(this.gbStemComponents);
             this.flowLayoutPanel2.Controls.Add(this.gbStumpComponent);
@@ -136,16 +136,16 @@ namespace VeldaRen
             this.txbTitle.TabIndex = 1;
             this.txbTitle.TextChanged += new System.EventHandler(this.txbTitle_TextChanged);
             // 
-            // bgResultType
+            // gbResultType
             // 
-            this.bgResultType.AutoSize = true;
-            this.bgResultType.Controls.Add(this.cbxResultType);
-            this.bgResultType.Location = new System.Drawing.Point(121, 3);
-            this.bgResultType.Name = "bgResultType";
-            this.bgResultType.Size = new System.Drawing.Size(133, 59);
-            this.bgResultType.TabIndex = 7;
-            this.bgResultType.TabStop = false;
-            this.bgResultType.Text = "Resultattyp";
+            this.gbResultType.AutoSize = true;
+            this.gbResultType.Controls.Add(this.cbxResultType);
+            this.gbResultType.Location = new System.Drawing.Point(121, 3);
+            this.gbResultType.Name = "gbResultType";
+            this.gbResultType.Size = new System.Drawing.Size(133, 59);
+            this.gbResultType.TabIndex = 7;
+            this.gbResultType.TabStop = false;
+            this.gbResultType.Text = "Resultattyp";
             // 
             // cbxResultType
             // 
@@ -361,7 +361,7 @@ namespace VeldaRen
             this.flowLayoutPanel2.PerformLayout();
             this.gbTitle.ResumeLayout(false);
             this.gbTitle.PerformLayout();
-            this.bgResultType.ResumeLayout(false);
+            this.gbResultType.ResumeLayout(false);
             this.gbSubset.ResumeLayout(false);
             this.gbStemComponents.ResumeLayout(false);
             this.gbStemComponents.PerformLayout();
@@ -381,7 +381,7 @@ namespace VeldaRen
         private System.Windows.Forms.ComboBox cbxResultType;
         private System.Windows.Forms.ComboBox cbxSubset;
         private System.Windows.Forms.ComboBox cbxQuantity;
-        private System.Windows.Forms.GroupBox bgResultType;
+        private System.Windows.Forms.GroupBox gbResultType;
         private System.Windows.Forms.GroupBox gbSubset;
         private System.Windows.Forms.GroupBox gbQuantity;
         private System.Windows.Forms.GroupBox gbStumpComponent;

@@ -1096,7 +1096,7 @@ namespace VeldaRen
             this.nudHarvestingPrognose.Name = "nudHarvestingPrognose";
             this.nudHarvestingPrognose.Size = new System.Drawing.Size(68, 20);
             this.nudHarvestingPrognose.TabIndex = 8;
-            this.nudHarvestingPrognose.ValueChanged += new System.EventHandler(this.nupHP_ValueChanged);
+            this.nudHarvestingPrognose.ValueChanged += new System.EventHandler(this.nudHarvestingPrognose_ValueChanged);
             // 
             // cbxHarvestingPrognose
             // 
@@ -1140,7 +1140,7 @@ namespace VeldaRen
             this.cbxStemDefaultsID.Name = "cbxStemDefaultsID";
             this.cbxStemDefaultsID.Size = new System.Drawing.Size(15, 21);
             this.cbxStemDefaultsID.TabIndex = 29;
-            this.cbxStemDefaultsID.SelectedIndexChanged += new System.EventHandler(this.comboBox1_SelectedIndexChanged);
+            this.cbxStemDefaultsID.SelectedIndexChanged += new System.EventHandler(this.cbxStemDefaultsID_SelectedIndexChanged);
             // 
             // txbStemDefaultsID
             // 

@@ -377,7 +377,7 @@ namespace VeldaRen
             }
         }
 
-        private void nupHP_ValueChanged(object sender, EventArgs e)
+        private void nudHarvestingPrognose_ValueChanged(object sender, EventArgs e)
         {
             if (!UpdatingUI)
             {
@@ -1069,7 +1069,7 @@ namespace VeldaRen
         /// Copies the chosen ID into the text box. The text box's TextChanged handler is what
         /// writes it into XSG.
         /// </summary>
-        private void comboBox1_SelectedIndexChanged(object sender, EventArgs e)
+        private void cbxStemDefaultsID_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (cbxStemDefaultsID.SelectedIndex != -1)
             {

@@ -90,7 +90,7 @@ namespace VeldaRen
             this.dgvDBHClass.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvDBHClass_CellEndEdit);
             this.dgvDBHClass.ColumnAdded += new System.Windows.Forms.DataGridViewColumnEventHandler(this.dgvDBHClass_ColumnAdded);
             this.dgvDBHClass.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.dgvDBHClass_DataError);
-            this.dgvDBHClass.EditingControlShowing += new System.Windows.Forms.DataGridViewEditingControlShowingEventHandler(this.dataGridView1_EditingControlShowing);
+            this.dgvDBHClass.EditingControlShowing += new System.Windows.Forms.DataGridViewEditingControlShowingEventHandler(this.dgvDBHClass_EditingControlShowing);
             this.dgvDBHClass.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dgvDBHClass_KeyDown);
             // 
             // tvDBHClasses
@@ -104,7 +104,7 @@ namespace VeldaRen
             this.tvDBHClasses.AfterLabelEdit += new System.Windows.Forms.NodeLabelEditEventHandler(this.tvDBHClasses_AfterLabelEdit);
             this.tvDBHClasses.ItemDrag += new System.Windows.Forms.ItemDragEventHandler(this.tv_ItemDrag);
             this.tvDBHClasses.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.tvDBHClasses_AfterSelect);
-            this.tvDBHClasses.DragDrop += new System.Windows.Forms.DragEventHandler(this.tvSpecGroup_DragDrop);
+            this.tvDBHClasses.DragDrop += new System.Windows.Forms.DragEventHandler(this.tvDBHClasses_DragDrop);
             this.tvDBHClasses.DragOver += new System.Windows.Forms.DragEventHandler(this.tv_DragOver);
             // 
             // toolStrip1
@@ -128,7 +128,7 @@ namespace VeldaRen
             this.tsbAdd.Name = "tsbAdd";
             this.tsbAdd.Size = new System.Drawing.Size(23, 22);
             this.tsbAdd.Text = "Lägg till tabell";
-            this.tsbAdd.Click += new System.EventHandler(this.toolStripButton1_Click);
+            this.tsbAdd.Click += new System.EventHandler(this.tsbAdd_Click);
             // 
             // tsbRemove
             // 

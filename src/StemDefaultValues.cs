@@ -355,7 +355,7 @@ namespace VeldaRen
         }
 
         // Händelse för flytta nodeer i trädet samt motsvarande data i datasetet
-        private void tvSpecGroup_DragDrop(object sender, DragEventArgs e)
+        private void tvDBHClasses_DragDrop(object sender, DragEventArgs e)
         {
             // Kollar så att datan som dras är av rätt typ
             if (e.Data.GetDataPresent(typeof(TreeNode)) == true)
@@ -708,7 +708,7 @@ namespace VeldaRen
                 e.Handled = true;
         }
 
-        private void dataGridView1_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
+        private void dgvDBHClass_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
         {
             // The grid reuses its editing control, so the handlers are taken off before they are
             // added again.
@@ -736,7 +736,7 @@ namespace VeldaRen
         }
 
         //Lägger till skiktguidenod
-        private void toolStripButton1_Click(object sender, EventArgs e)
+        private void tsbAdd_Click(object sender, EventArgs e)
         {
 
             //Skapar en ny DataTable med rätt rubriker och defaultvärden

@@ -164,11 +164,11 @@ namespace VeldaRen.Tests
                     grid.CurrentCell.Selected = true;
                     Clipboard.SetText("7\t15\t12\r\n");
                     Harness.Call(d, "dgvDBHClass_KeyDown", grid, new KeyEventArgs(Keys.Control | Keys.V));
-                    Harness.Call(d, "toolStripButton1_Click", null, EventArgs.Empty);
+                    Harness.Call(d, "tsbAdd_Click", null, EventArgs.Empty);
                     Harness.Call(d, "tsbRemove_Click", null, EventArgs.Empty);
                     tables.SelectedNode = tables.Nodes[0];
                     System.Drawing.Point p = tables.PointToScreen(new System.Drawing.Point(tables.Nodes[1].Bounds.X + 2, tables.Nodes[1].Bounds.Y + 2));
-                    Harness.Call(d, "tvSpecGroup_DragDrop", tables, new DragEventArgs(new DataObject(tables.Nodes[0]), 0, p.X, p.Y, DragDropEffects.Move, DragDropEffects.Move));
+                    Harness.Call(d, "tvDBHClasses_DragDrop", tables, new DragEventArgs(new DataObject(tables.Nodes[0]), 0, p.X, p.Y, DragDropEffects.Move, DragDropEffects.Move));
                     Assert.Equal(new[] { "Tall 1", "Standard" }, tables.Nodes.Cast<TreeNode>().Select(n => n.Text));
                     tables.SelectedNode = tables.Nodes[0];
                     grid.CurrentCell = grid.Rows[0].Cells[1];
