@@ -20,12 +20,12 @@ namespace VeldaRen
             // j är tvSpecGroup.SelectedNode.Index
             if (j >= 0 && CurrentHPRCMS.Elements(ns + "HPRCMSettingsItem").Count() > 0) {
 
-                int iTI = CurrentHPRCMSItemIndex;
+                int i = CurrentHPRCMSItemIndex;
                 IEnumerable<XElement> HPRCMSettingsItem = CurrentHPRCMS.Elements(ns + "HPRCMSettingsItem");
                 // The XML queries are lazy, so they run again on every Count or ElementAt call.
                 // Edits to the document made since this point are therefore seen.
-                IEnumerable<XElement> HPRCMSpeciesGroup = HPRCMSettingsItem.ElementAt(iTI).Elements(ns + "HPRCMSpeciesGroup");
-                if (iTI < HPRCMSettingsItem.Count())
+                IEnumerable<XElement> HPRCMSpeciesGroup = HPRCMSettingsItem.ElementAt(i).Elements(ns + "HPRCMSpeciesGroup");
+                if (i < HPRCMSettingsItem.Count())
                 {
                     string s = "";
                     XElement SpecGroup = HPRCMSpeciesGroup.ElementAt(j);
@@ -449,19 +449,19 @@ namespace VeldaRen
                             IEnumerable<XElement> specGroupInfo = eleSettingsItem.Elements(ns + "HPRCMSpeciesGroup");
                             foreach (XElement sgInfo in specGroupInfo)
                             {
-                                string e01 = sgInfo.Element(ns + "SpeciesGroupInfo").Value;
-                                if (!listProd2Item.Contains(e01))
+                                string sgName = sgInfo.Element(ns + "SpeciesGroupInfo").Value;
+                                if (!listProd2Item.Contains(sgName))
                                 {
-                                    listProd2Item.Add(e01);
+                                    listProd2Item.Add(sgName);
                                 }
                                 IEnumerable<XElement> specGroupInfo2 = specGroupInfo;
                                 // A name is a duplicate when more than one group in this item has
                                 // it. The user is only told about it, and nothing is removed.
                                 if (specGroupInfo2.Count(p => p.Element(ns + "SpeciesGroupInfo").Value.ToString() == sgInfo.Element(ns + "SpeciesGroupInfo").Value) > 1)
                                 {
-                                    if (!listDistProd1Item.Contains(e01))
+                                    if (!listDistProd1Item.Contains(sgName))
                                     {
-                                        listDistProd1Item.Add(e01);
+                                        listDistProd1Item.Add(sgName);
                                     }
                                 }
                             }

@@ -144,9 +144,9 @@ namespace VeldaRen
                         }
                     }
                     Int32 j = CurrentHPRCMSItemIndex;
-                    var lst1 = from XElement hprcms in CurrentHPRCMS.Elements(ns + ("HPRCMSettingsItem"))
+                    var settingsItems = from XElement hprcms in CurrentHPRCMS.Elements(ns + ("HPRCMSettingsItem"))
                                select hprcms;
-                    if (j < lst1.Count())
+                    if (j < settingsItems.Count())
                     {
                         // Combo index 1 stores the value under EstimationDefault. Any other index,
                         // including none selected, stores it under Fixed.
@@ -157,18 +157,18 @@ namespace VeldaRen
                         }
                         if (tbDefSI.Text != "")
                         {
-                            if (lst1.ElementAt(j).Element(ns + "SiteIndex") == null)
+                            if (settingsItems.ElementAt(j).Element(ns + "SiteIndex") == null)
                             {
                                 // SiteIndex is placed after Description if there is one, otherwise
                                 // after Title, so the element order stays Title, Description,
                                 // SiteIndex.
-                                if (lst1.ElementAt(j).Element(ns + "Description") != null)
+                                if (settingsItems.ElementAt(j).Element(ns + "Description") != null)
                                 {
-                                    lst1.ElementAt(j).Element(ns + "Description").AddAfterSelf(new XElement(ns + ("SiteIndex"), new XElement(ns + tab, tbDefSI.Text)));
+                                    settingsItems.ElementAt(j).Element(ns + "Description").AddAfterSelf(new XElement(ns + ("SiteIndex"), new XElement(ns + tab, tbDefSI.Text)));
                                 }
                                 else
                                 {
-                                    lst1.ElementAt(j).Element(ns + "Title").AddAfterSelf(new XElement(ns + ("SiteIndex"), new XElement(ns + tab, tbDefSI.Text)));
+                                    settingsItems.ElementAt(j).Element(ns + "Title").AddAfterSelf(new XElement(ns + ("SiteIndex"), new XElement(ns + tab, tbDefSI.Text)));
                                 }
                             }
                             else
@@ -176,17 +176,17 @@ namespace VeldaRen
                                 // The single child is replaced rather than edited, because the
                                 // type switch changes the child element's name between Fixed and
                                 // EstimationDefault.
-                                lst1.ElementAt(j).Element(ns + ("SiteIndex")).RemoveAll();
-                                lst1.ElementAt(j).Element(ns + ("SiteIndex")).Add(new XElement(ns + tab, tbDefSI.Text));
+                                settingsItems.ElementAt(j).Element(ns + ("SiteIndex")).RemoveAll();
+                                settingsItems.ElementAt(j).Element(ns + ("SiteIndex")).Add(new XElement(ns + tab, tbDefSI.Text));
                             }
                         }
                         else
                         {
                             // An empty field removes SiteIndex entirely instead of leaving an
                             // empty value.
-                            if (lst1.ElementAt(j).Element(ns + ("SiteIndex")) != null)
+                            if (settingsItems.ElementAt(j).Element(ns + ("SiteIndex")) != null)
                             {
-                                lst1.ElementAt(j).Element(ns + ("SiteIndex")).Remove();
+                                settingsItems.ElementAt(j).Element(ns + ("SiteIndex")).Remove();
                             }
                             cbxSIType.Visible = false;
                         }
@@ -205,9 +205,9 @@ namespace VeldaRen
                 if (CurrentHPRCMS.Elements(ns + ("HPRCMSettingsItem")).Count() > 0 & tvItems.SelectedNode != null)
                 {
                     Int32 j = CurrentHPRCMSItemIndex;
-                    var lst1 = from XElement hprcms in CurrentHPRCMS.Elements(ns + ("HPRCMSettingsItem"))
+                    var settingsItems = from XElement hprcms in CurrentHPRCMS.Elements(ns + ("HPRCMSettingsItem"))
                                select hprcms;
-                    if (j < lst1.Count())
+                    if (j < settingsItems.Count())
                     {
                         String tab = ("Fixed");
                         if (cbxSIType.SelectedIndex == 1)
@@ -216,21 +216,21 @@ namespace VeldaRen
                         }
                         if (tbDefSI.Text != "")
                         {
-                            if (lst1.ElementAt(j).Element(ns + "SiteIndex") == null)
+                            if (settingsItems.ElementAt(j).Element(ns + "SiteIndex") == null)
                             {
-                                if (lst1.ElementAt(j).Element(ns + "Description") != null)
+                                if (settingsItems.ElementAt(j).Element(ns + "Description") != null)
                                 {
-                                    lst1.ElementAt(j).Element(ns + "Description").AddAfterSelf(new XElement(ns + ("SiteIndex"), new XElement(ns + tab, tbDefSI.Text)));
+                                    settingsItems.ElementAt(j).Element(ns + "Description").AddAfterSelf(new XElement(ns + ("SiteIndex"), new XElement(ns + tab, tbDefSI.Text)));
                                 }
                                 else
                                 {
-                                    lst1.ElementAt(j).Element(ns + "Title").AddAfterSelf(new XElement(ns + ("SiteIndex"), new XElement(ns + tab, tbDefSI.Text)));
+                                    settingsItems.ElementAt(j).Element(ns + "Title").AddAfterSelf(new XElement(ns + ("SiteIndex"), new XElement(ns + tab, tbDefSI.Text)));
                                 }
                             }
                             else
                             {
-                                lst1.ElementAt(j).Element(ns + ("SiteIndex")).RemoveAll();
-                                lst1.ElementAt(j).Element(ns + ("SiteIndex")).Add(new XElement(ns + tab, tbDefSI.Text));
+                                settingsItems.ElementAt(j).Element(ns + ("SiteIndex")).RemoveAll();
+                                settingsItems.ElementAt(j).Element(ns + ("SiteIndex")).Add(new XElement(ns + tab, tbDefSI.Text));
                             }
                         }
                     }
@@ -244,35 +244,35 @@ namespace VeldaRen
                 if (CurrentHPRCMS.Elements(ns + ("HPRCMSettingsItem")).Count() > 0 & tvItems.SelectedNode != null)
                 {
                     Int32 j = CurrentHPRCMSItemIndex;
-                    var lst1 = from XElement hprcms in CurrentHPRCMS.Elements(ns + ("HPRCMSettingsItem"))
+                    var settingsItems = from XElement hprcms in CurrentHPRCMS.Elements(ns + ("HPRCMSettingsItem"))
                                select hprcms;
-                    if (j < lst1.Count())
+                    if (j < settingsItems.Count())
                     {
                         // ChipSolidVolumeFraction is placed after the last of SiteIndex,
                         // Description or Title that exists, keeping the element order.
-                        if (lst1.ElementAt(j).Element(ns + ("ChipSolidVolumeFraction")) == null)
+                        if (settingsItems.ElementAt(j).Element(ns + ("ChipSolidVolumeFraction")) == null)
                         {
-                            if (lst1.ElementAt(j).Element(ns + "SiteIndex") != null)
+                            if (settingsItems.ElementAt(j).Element(ns + "SiteIndex") != null)
                             {
                                 // Value.ToString() uses the current culture, whose decimal
                                 // separator the constructor sets to ".".
-                                lst1.ElementAt(j).Element(ns + "SiteIndex").AddAfterSelf(new XElement(ns + ("ChipSolidVolumeFraction"), nudChipSolVolCont.Value.ToString()));
+                                settingsItems.ElementAt(j).Element(ns + "SiteIndex").AddAfterSelf(new XElement(ns + ("ChipSolidVolumeFraction"), nudChipSolVolCont.Value.ToString()));
                             }
                             else
                             {
-                                if (lst1.ElementAt(j).Element(ns + "Description") != null)
+                                if (settingsItems.ElementAt(j).Element(ns + "Description") != null)
                                 {
-                                    lst1.ElementAt(j).Element(ns + "Description").AddAfterSelf(new XElement(ns + ("ChipSolidVolumeFraction"), nudChipSolVolCont.Value.ToString()));
+                                    settingsItems.ElementAt(j).Element(ns + "Description").AddAfterSelf(new XElement(ns + ("ChipSolidVolumeFraction"), nudChipSolVolCont.Value.ToString()));
                                 }
                                 else
                                 {
-                                    lst1.ElementAt(j).Element(ns + "Title").AddAfterSelf(new XElement(ns + ("ChipSolidVolumeFraction"), nudChipSolVolCont.Value.ToString()));
+                                    settingsItems.ElementAt(j).Element(ns + "Title").AddAfterSelf(new XElement(ns + ("ChipSolidVolumeFraction"), nudChipSolVolCont.Value.ToString()));
                                 }
                             }
                         }
                         else
                         {
-                            lst1.ElementAt(j).Element(ns + ("ChipSolidVolumeFraction")).Value = nudChipSolVolCont.Value.ToString();
+                            settingsItems.ElementAt(j).Element(ns + ("ChipSolidVolumeFraction")).Value = nudChipSolVolCont.Value.ToString();
                         }
                     }
                 }
@@ -285,29 +285,29 @@ namespace VeldaRen
                 if (CurrentHPRCMS.Elements(ns + ("HPRCMSettingsItem")).Count() > 0 & tvItems.SelectedNode != null)
                 {
                     Int32 j = CurrentHPRCMSItemIndex;
-                    var lst1 = from XElement hprcms in CurrentHPRCMS.Elements(ns + ("HPRCMSettingsItem"))
+                    var settingsItems = from XElement hprcms in CurrentHPRCMS.Elements(ns + ("HPRCMSettingsItem"))
                                select hprcms;
-                    if (j < lst1.Count())
+                    if (j < settingsItems.Count())
                     {
                         // An empty description removes the element rather than storing an empty
                         // one.
                         if (txbItemDesc.Text != "")
                         {
-                            if (lst1.ElementAt(j).Element(ns + ("Description")) == null)
+                            if (settingsItems.ElementAt(j).Element(ns + ("Description")) == null)
                             {
                                 // Description always goes directly after Title.
-                                lst1.ElementAt(j).Element(ns + "Title").AddAfterSelf(new XElement(ns + ("Description"), txbItemDesc.Text));
+                                settingsItems.ElementAt(j).Element(ns + "Title").AddAfterSelf(new XElement(ns + ("Description"), txbItemDesc.Text));
                             }
                             else
                             {
-                                lst1.ElementAt(j).Element(ns + ("Description")).Value = txbItemDesc.Text;
+                                settingsItems.ElementAt(j).Element(ns + ("Description")).Value = txbItemDesc.Text;
                             }
                         }
                         else
                         {
-                            if (lst1.ElementAt(j).Element(ns + ("Description")) != null)
+                            if (settingsItems.ElementAt(j).Element(ns + ("Description")) != null)
                             {
-                                lst1.ElementAt(j).Element(ns + ("Description")).Remove();
+                                settingsItems.ElementAt(j).Element(ns + ("Description")).Remove();
                             }
                         }
                     }
@@ -461,11 +461,11 @@ namespace VeldaRen
                 if (CurrentHPRCMS.Elements(ns + ("HPRCMSettingsItem")).Count() > 0 & tvItems.SelectedNode != null)
                 {
                     Int32 j = CurrentHPRCMSItemIndex;
-                    var lst1 = from XElement hprcms in CurrentHPRCMS.Elements(ns + ("HPRCMSettingsItem"))
+                    var settingsItems = from XElement hprcms in CurrentHPRCMS.Elements(ns + ("HPRCMSettingsItem"))
                                 select hprcms;
-                    if (j < lst1.Count())
+                    if (j < settingsItems.Count())
                     {
-                        XElement xe = lst1.ElementAt(j).Element(ns + "IncludedProducts");
+                        XElement xe = settingsItems.ElementAt(j).Element(ns + "IncludedProducts");
                         if (xe != null & tvIncProd.SelectedNode != null)
                         {
                             // The tree index is used on the elements, so a comment is skipped.
@@ -494,11 +494,11 @@ namespace VeldaRen
                         if (CurrentHPRCMS.Elements(ns + ("HPRCMSettingsItem")).Count() > 0 & tvItems.SelectedNode != null)
                         {
                             Int32 j = CurrentHPRCMSItemIndex;
-                            var lst1 = from XElement hprcms in CurrentHPRCMS.Elements(ns + ("HPRCMSettingsItem"))
+                            var settingsItems = from XElement hprcms in CurrentHPRCMS.Elements(ns + ("HPRCMSettingsItem"))
                                        select hprcms;
-                            if (j < lst1.Count())
+                            if (j < settingsItems.Count())
                             {
-                                XElement xe = lst1.ElementAt(j).Element(ns + "IncludedProducts");
+                                XElement xe = settingsItems.ElementAt(j).Element(ns + "IncludedProducts");
                                 if (xe != null & tvIncProd.SelectedNode != null)
                                 {
                                     // Removing the only product removes the whole IncludedProducts
@@ -528,35 +528,35 @@ namespace VeldaRen
                     if (CurrentHPRCMS.Elements(ns + ("HPRCMSettingsItem")).Count() > 0 & tvItems.SelectedNode != null)
                     {
                         Int32 j = CurrentHPRCMSItemIndex;
-                        var lst1 = from XElement hprcms in CurrentHPRCMS.Elements(ns + ("HPRCMSettingsItem"))
+                        var settingsItems = from XElement hprcms in CurrentHPRCMS.Elements(ns + ("HPRCMSettingsItem"))
                                    select hprcms;
-                        if (j < lst1.Count())
+                        if (j < settingsItems.Count())
                         {
-                            if (lst1.ElementAt(j).Element(ns + "IncludedProducts") == null)
+                            if (settingsItems.ElementAt(j).Element(ns + "IncludedProducts") == null)
                             {
-                                if (lst1.ElementAt(j).Element(ns + "HPRCMSpeciesGroup") != null)
+                                if (settingsItems.ElementAt(j).Element(ns + "HPRCMSpeciesGroup") != null)
                                 {
                                     // IncludedProducts must come before the species groups. It is
                                     // appended at the end only when no species group exists.
-                                    lst1.ElementAt(j).Element(ns + ("HPRCMSpeciesGroup")).AddBeforeSelf(new XElement(ns + ("IncludedProducts"), new XElement(ns + "ProductInfo", "Ny Produkt")));
+                                    settingsItems.ElementAt(j).Element(ns + ("HPRCMSpeciesGroup")).AddBeforeSelf(new XElement(ns + ("IncludedProducts"), new XElement(ns + "ProductInfo", "Ny Produkt")));
                                 }
                                 else
                                 {
-                                    lst1.ElementAt(j).Add(new XElement(ns + ("IncludedProducts"), new XElement(ns + ("ProductInfo"), "Ny Produkt")));
+                                    settingsItems.ElementAt(j).Add(new XElement(ns + ("IncludedProducts"), new XElement(ns + ("ProductInfo"), "Ny Produkt")));
                                 }
                             }
                             else
                             {
                                 if (tvIncProd.SelectedNode != null)
                                 {
-                                    XElement xe = lst1.ElementAt(j).Element(ns + ("IncludedProducts"));
+                                    XElement xe = settingsItems.ElementAt(j).Element(ns + ("IncludedProducts"));
                                     // The new product goes right after the selected one.
                                     xe.Elements().ElementAt(tvIncProd.SelectedNode.Index).AddAfterSelf(new XElement(ns + ("ProductInfo"), "Ny Produkt"));
                                 }
                                 else
                                 {
 
-                                    XElement xe = lst1.ElementAt(j).Element(ns + ("IncludedProducts"));
+                                    XElement xe = settingsItems.ElementAt(j).Element(ns + ("IncludedProducts"));
                                     // With no selection, the new product goes at the end of the
                                     // list.
                                     xe.Nodes().Last().AddAfterSelf((new XElement(ns + ("ProductInfo"), "Ny Produkt")));
@@ -584,32 +584,32 @@ namespace VeldaRen
                 if (IncProdDlg.DialogResult == DialogResult.OK && IncProdDlg.SelectedProduct != "")
                 {
                     Int32 j = CurrentHPRCMSItemIndex;
-                    var lst1 = from XElement hprcms in CurrentHPRCMS.Elements(ns + ("HPRCMSettingsItem"))
+                    var settingsItems = from XElement hprcms in CurrentHPRCMS.Elements(ns + ("HPRCMSettingsItem"))
                                select hprcms;
-                    if (j < lst1.Count())
+                    if (j < settingsItems.Count())
                     {
-                        if (lst1.ElementAt(j).Element(ns + "IncludedProducts") == null)
+                        if (settingsItems.ElementAt(j).Element(ns + "IncludedProducts") == null)
                         {
-                            if (lst1.ElementAt(j).Element(ns + "HPRCMSpeciesGroup") != null)
+                            if (settingsItems.ElementAt(j).Element(ns + "HPRCMSpeciesGroup") != null)
                             {
-                                lst1.ElementAt(j).Element(ns + ("HPRCMSpeciesGroup")).AddBeforeSelf(new XElement(ns + ("IncludedProducts"), new XElement(ns + ("ProductInfo"), IncProdDlg.SelectedProduct)));
+                                settingsItems.ElementAt(j).Element(ns + ("HPRCMSpeciesGroup")).AddBeforeSelf(new XElement(ns + ("IncludedProducts"), new XElement(ns + ("ProductInfo"), IncProdDlg.SelectedProduct)));
                             }
                             else
                             {
-                                lst1.ElementAt(j).Add(new XElement(ns + ("IncludedProducts"), new XElement(ns + ("ProductInfo"), IncProdDlg.SelectedProduct)));
+                                settingsItems.ElementAt(j).Add(new XElement(ns + ("IncludedProducts"), new XElement(ns + ("ProductInfo"), IncProdDlg.SelectedProduct)));
                             }
                         }
                         else
                         {
                             if (tvIncProd.SelectedNode != null)
                             {
-                                XElement xe = lst1.ElementAt(j).Element(ns + ("IncludedProducts"));
+                                XElement xe = settingsItems.ElementAt(j).Element(ns + ("IncludedProducts"));
                                 xe.Elements().ElementAt(tvIncProd.SelectedNode.Index).AddAfterSelf(new XElement(ns + ("ProductInfo"), IncProdDlg.SelectedProduct));
                             }
                             else
                             {
 
-                                XElement xe = lst1.ElementAt(j).Element(ns + ("IncludedProducts"));
+                                XElement xe = settingsItems.ElementAt(j).Element(ns + ("IncludedProducts"));
                                 xe.Nodes().Last().AddAfterSelf((new XElement(ns + ("ProductInfo"), IncProdDlg.SelectedProduct)));
                             }
                         }
@@ -636,25 +636,25 @@ namespace VeldaRen
                 if (IncProdDlg.DialogResult == DialogResult.OK && IncProdDlg.SelectedProduct != "")
                 {
                     Int32 j = CurrentHPRCMSItemIndex;
-                    var lst1 = from XElement hprcms in CurrentHPRCMS.Elements(ns + ("HPRCMSettingsItem"))
+                    var settingsItems = from XElement hprcms in CurrentHPRCMS.Elements(ns + ("HPRCMSettingsItem"))
                                select hprcms;
                     // A new copy of the default species group is built, so the template in the
                     // default document stays unchanged.
                     XElement NewSpecGrp = new XElement(XHPRCMSDefault1.Descendants(ns + ("HPRCMSpeciesGroup")).ElementAt(0));
                     NewSpecGrp.Element(ns + "SpeciesGroupInfo").Value = IncProdDlg.SelectedProduct;
-                    if (j < lst1.Count())
+                    if (j < settingsItems.Count())
                     {
-                        var lst2 = from XElement specgrp in lst1.ElementAt(j).Elements(ns + "HPRCMSpeciesGroup")
+                        var speciesGroups = from XElement specgrp in settingsItems.ElementAt(j).Elements(ns + "HPRCMSpeciesGroup")
                                    select specgrp;
                         // Even when a species group is selected, the new one goes after the last
                         // species group, not after the selected one.
-                        if (tvSpecGroup.SelectedNode != null && tvSpecGroup.SelectedNode.Index < lst2.Count())
+                        if (tvSpecGroup.SelectedNode != null && tvSpecGroup.SelectedNode.Index < speciesGroups.Count())
                         {
-                            lst2.Last().AddAfterSelf(NewSpecGrp);
+                            speciesGroups.Last().AddAfterSelf(NewSpecGrp);
                         }
                         else
                         {
-                            lst1.ElementAt(j).Add(NewSpecGrp);
+                            settingsItems.ElementAt(j).Add(NewSpecGrp);
                         }
                         UpdSettingsItemInfo();
                     }

@@ -270,17 +270,17 @@ namespace VeldaRen
 
                         X509Certificate2 MySignCertificate = null;
 
-                        foreach (var certficiat in MyCertStore.Certificates)
+                        foreach (var certificate in MyCertStore.Certificates)
                         {
-                            String SubjectDN = certficiat.Subject;
+                            String SubjectDN = certificate.Subject;
                             // The name in the signature is the whole Subject, as signing writes it,
                             // or only its first part: the Subject cut at the first comma, e.g.
                             // "CN=Signer, O=Org" becomes "CN=Signer". Both comparisons are exact and
                             // case sensitive.
                             SubjectDN = SubjectDN.Split(',')[0];  //Plockar ut första - CN-delen
-                            if (String.Equals(SubjNameInSign, certficiat.Subject) || String.Equals(SubjNameInSign, SubjectDN))
+                            if (String.Equals(SubjNameInSign, certificate.Subject) || String.Equals(SubjNameInSign, SubjectDN))
                             {
-                                MySignCertificate = certficiat;
+                                MySignCertificate = certificate;
                                 break;
                             }
                         }
@@ -443,11 +443,11 @@ namespace VeldaRen
             {
                 int HPRCMSItemIndex = CurrentHPRCMSItemIndex;
 
-                var TmpCurrentHPRCMSInst = CurrentHPRCMS.Elements(ns + "HPRCMSettingsItem");
+                var SettingsItems = CurrentHPRCMS.Elements(ns + "HPRCMSettingsItem");
                 // Guards against an index that no longer points at an existing item.
-                if (HPRCMSItemIndex < TmpCurrentHPRCMSInst.Count()) 
+                if (HPRCMSItemIndex < SettingsItems.Count()) 
                 {
-                    TmpCurrentHPRCMSInst.ElementAt(HPRCMSItemIndex).Element(ns + "Title").Value = tbElementTitle.Text;
+                    SettingsItems.ElementAt(HPRCMSItemIndex).Element(ns + "Title").Value = tbElementTitle.Text;
                     // A level 1 node is the item itself. At other levels, the item's node is taken
                     // from the selected node's children at the same index.
                     if (tvItems.SelectedNode.Level == 1)

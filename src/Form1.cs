@@ -177,16 +177,16 @@ namespace VeldaRen
                 // Anpassad HPRCM-beräkningsmodul
                 // Laddar valideringsscheman
                 SetupValidationSchemas();                
-                XDocument XHPRestContext = XDocument.Parse(Properties.Resources.HPRCalculationModule);
-                XHPRestContext.Descendants();
+                XDocument XHPRCMSchema = XDocument.Parse(Properties.Resources.HPRCalculationModule);
+                XHPRCMSchema.Descendants();
                 // This scans the embedded schema for any node whose name attribute is
                 // "CopySettings", then takes the enumeration values under the first match as the
                 // only choices in the combo box. If there is no match, the combo box keeps its
                 // designer items.
-                var CopySetInfo = XHPRestContext.Root.Descendants().Where(func => func.Attribute("name") != null && func.Attribute("name").Value == "CopySettings");
+                var CopySetInfo = XHPRCMSchema.Root.Descendants().Where(elem => elem.Attribute("name") != null && elem.Attribute("name").Value == "CopySettings");
                 if (CopySetInfo.Count() > 0)
                 {
-                    var CopySetType = CopySetInfo.ElementAt(0).Descendants().Where(func => func.Name.LocalName.ToString() == "enumeration");
+                    var CopySetType = CopySetInfo.ElementAt(0).Descendants().Where(elem => elem.Name.LocalName.ToString() == "enumeration");
                     cbxCopySettings.Items.Clear();
                     foreach (XElement currentelem in CopySetType)
                     {

@@ -81,16 +81,16 @@ namespace VeldaRen
         {
             var xdoc = XDocument.Parse(VeldaRen.Properties.Resources.HPRCalculationModule);
             xdoc.Root.Descendants();
-            var DataTypes = from func in xdoc.Root.Descendants()
-                            where func.Attribute("name") != null
-                                  && func.Attribute("name").Value == "BMFStemResidual"
-                            select func;
+            var DataTypes = from elem in xdoc.Root.Descendants()
+                            where elem.Attribute("name") != null
+                                  && elem.Attribute("name").Value == "BMFStemResidual"
+                            select elem;
 
             if (DataTypes.Count() > 0)
             {
-                var simpleType = from func in DataTypes.ElementAt(0).Descendants()
-                                 where func.Name.LocalName.ToString() == "enumeration"
-                                 select func;
+                var simpleType = from elem in DataTypes.ElementAt(0).Descendants()
+                                 where elem.Name.LocalName.ToString() == "enumeration"
+                                 select elem;
 
                 DataGridViewComboBoxColumn col1 = dataGridView1.Columns[0] as DataGridViewComboBoxColumn;
                 col1.Items.Clear();
@@ -100,16 +100,16 @@ namespace VeldaRen
                 }    
             }
 
-            DataTypes = from func in xdoc.Root.Descendants()
-                            where func.Attribute("name") != null
-                                  && func.Attribute("name").Value == "BMFStump"
-                            select func;
+            DataTypes = from elem in xdoc.Root.Descendants()
+                            where elem.Attribute("name") != null
+                                  && elem.Attribute("name").Value == "BMFStump"
+                            select elem;
 
             if (DataTypes.Count() > 0)
             {
-                var simpleType2 = from func in DataTypes.ElementAt(0).Descendants()
-                                 where func.Name.LocalName.ToString() == "enumeration"
-                                 select func;
+                var simpleType2 = from elem in DataTypes.ElementAt(0).Descendants()
+                                 where elem.Name.LocalName.ToString() == "enumeration"
+                                 select elem;
 
                 DataGridViewComboBoxColumn col2 = dataGridView2.Columns[0] as DataGridViewComboBoxColumn;
                 col2.Items.Clear();

@@ -58,19 +58,17 @@ namespace VeldaRen
             XSDV = new System.Xml.Linq.XElement(ns + "SDVHolder");
 
             //Sätter Optimization
-            XDocument xxDoc = XDocument.Parse(VeldaRen.Properties.Resources.HPRCalculationModule);
-
-            IEnumerable<XElement> xxb = xxDoc.Descendants();
+            XDocument schemaDoc = XDocument.Parse(VeldaRen.Properties.Resources.HPRCalculationModule);
 
             // The Optimization choices are the enumeration values under the element whose name
             // attribute is "Optimization". If there is no such element, the combo box stays empty.
-            IEnumerable<XElement> xxbb = xxDoc.Root.Descendants().Where(func => func.Attribute("name") != null && func.Attribute("name").Value == "Optimization");
-            if (xxbb.Count() > 0)
+            IEnumerable<XElement> optimizationInfo = schemaDoc.Root.Descendants().Where(elem => elem.Attribute("name") != null && elem.Attribute("name").Value == "Optimization");
+            if (optimizationInfo.Count() > 0)
             {
-                IEnumerable<XElement> xxbb1 = xxbb.ElementAt(0).Descendants().Where(func => func.Name.LocalName.ToString() == "enumeration");
+                IEnumerable<XElement> optimizationTypes = optimizationInfo.ElementAt(0).Descendants().Where(elem => elem.Name.LocalName.ToString() == "enumeration");
 
                 cbxOptimization.Items.Clear();
-                foreach (XElement xe in xxbb1)
+                foreach (XElement xe in optimizationTypes)
                 {
                     cbxOptimization.Items.Add(xe.Attribute("value").Value.ToString());
                 }
@@ -106,14 +104,14 @@ namespace VeldaRen
                 string sN = ((XElement)xE.FirstNode).Name.LocalName;
 
                 // Letar upp rätt DBHGrupp i sin XElement
-                IEnumerable<XElement> te = XSDV.Elements(ns + "StemDefaultValues").Where(p => p.Element(ns + "StemDefaultsID").Value == XmlConvert.DecodeName(sN));
+                IEnumerable<XElement> matches = XSDV.Elements(ns + "StemDefaultValues").Where(p => p.Element(ns + "StemDefaultsID").Value == XmlConvert.DecodeName(sN));
                 // Each pass takes the name of the first remaining row element, gathers every row
                 // with that name, and then removes them. The loop ends when xE has no children
                 // left.
-                XElement teb = te.First();
+                XElement match = matches.First();
 
-                tNode.Add(new XElement(teb.Element(ns + "StemDefaultsID")));
-                tNode.Add(new XElement(teb.Element(ns + "Optimization")));
+                tNode.Add(new XElement(match.Element(ns + "StemDefaultsID")));
+                tNode.Add(new XElement(match.Element(ns + "Optimization")));
 
                 //Loopar genom noderna under DBHGruppen
                 foreach (XElement dbh in xE.Elements(ns + sN))
@@ -141,26 +139,26 @@ namespace VeldaRen
             foreach (XElement xE in XStemDefaultValues)
             {
                 //Kopierar XElementet
-                XElement testxE = new XElement(xE);
+                XElement copyxE = new XElement(xE);
 
                 //Sparar namnet
-                string p = testxE.Element(ns + "StemDefaultsID").Value;
+                string p = copyxE.Element(ns + "StemDefaultsID").Value;
 
                 XSDV.Add(
                     new XElement(ns + "StemDefaultValues",
-                        new XElement(testxE.Element(ns + "StemDefaultsID")),
-                        new XElement(testxE.Element(ns + "Optimization")))
+                        new XElement(copyxE.Element(ns + "StemDefaultsID")),
+                        new XElement(copyxE.Element(ns + "Optimization")))
                         );
 
                 //Tar bort namn och optimizationvalues
-                testxE.Element(ns + "StemDefaultsID").Remove();
+                copyxE.Element(ns + "StemDefaultsID").Remove();
                 // Once ID and Optimization are removed, only the row elements remain, and ReadXml
                 // turns them into a single table.
-                testxE.Element(ns + "Optimization").Remove();
+                copyxE.Element(ns + "Optimization").Remove();
 
                 //Initierar datasetet
                 DataSet dst = new DataSet();
-                xmlstr = testxE.ToString();
+                xmlstr = copyxE.ToString();
 
                 //Läser in datasetet
                 dst.ReadXml(new StringReader(xmlstr));
@@ -208,13 +206,13 @@ namespace VeldaRen
                 UpdUI = true;
 
                 //Sparar noden som är markerad så vi kan sätta denna som aktiv igen efter uppdateringen
-                int sName = -1;
+                int selNode = -1;
                 // The selected index is restored after the rebuild, falling back to the first
                 // node, so that the grid stays on the same table position. Under Mono a removed
                 // selected node leaves no node selected.
                 if (tvDBHClasses.SelectedNode != null)
                 {
-                    sName = tvDBHClasses.SelectedNode.Index;
+                    selNode = tvDBHClasses.SelectedNode.Index;
                 }
 
                 //Tömmer trädet
@@ -231,9 +229,9 @@ namespace VeldaRen
                 UpdUI = false;
 
                 //Sätter tidigare nod i aktiv status
-                if (sName >= 0 && tvDBHClasses.Nodes != null && sName < tvDBHClasses.Nodes.Count)
+                if (selNode >= 0 && tvDBHClasses.Nodes != null && selNode < tvDBHClasses.Nodes.Count)
                 {
-                    tvDBHClasses.SelectedNode = tvDBHClasses.Nodes[sName];
+                    tvDBHClasses.SelectedNode = tvDBHClasses.Nodes[selNode];
                 }
                 else if (tvDBHClasses.Nodes.Count > 0)
                 {
@@ -393,8 +391,8 @@ namespace VeldaRen
 
                     //Kopierar datan i de andra noderna
                     DataSet dTC = new DataSet();
-                    int dTmc = ds.Tables.Count;
-                    for (int i = 0; i < dTmc; i++)
+                    int tableCount = ds.Tables.Count;
+                    for (int i = 0; i < tableCount; i++)
                     {
                         if (i != (drag))
                         {
@@ -406,19 +404,19 @@ namespace VeldaRen
                     ds.Tables.Clear();
 
                     // Hantera al fåkning med index på de nya tables i datasetet
-                    int uGe = 0;
-                    for (int i = 0; i < dTmc; i++)
+                    int offset = 0;
+                    for (int i = 0; i < tableCount; i++)
                     {
-                        // Before target, i indexes dTC directly. After inserting dT, uGe = -1
+                        // Before target, i indexes dTC directly. After inserting dT, offset = -1
                         // makes up for the slot the dragged table left in dTC.
                         if (i == target)
                         {
                             ds.Tables.Add(dT.Copy());
-                            uGe = -1;
+                            offset = -1;
                         }
                         else
                         {
-                            ds.Tables.Add(dTC.Tables[i + uGe].Copy());
+                            ds.Tables.Add(dTC.Tables[i + offset].Copy());
                         }
 
 
@@ -770,23 +768,23 @@ namespace VeldaRen
 
                 // Kopierar datasetet: Lägger det i en lista och tömmer originaldatasetet?
                 DataSet dsC = ds.Copy();
-                int dsCc = ds.Tables.Count;
+                int tableCount = ds.Tables.Count;
                 ds.Tables.Clear();
 
                 // Skriver över datasetet och placerar in nya gridlistan på rätt plats
-                int uGe = 0;
-                for (int i = 0; i <= dsCc; i++)
+                int offset = 0;
+                for (int i = 0; i <= tableCount; i++)
                 {
                     if (i == tIndex)
                     {
                         // dT is added itself rather than as a copy, so ds.Tables.IndexOf(dT) finds
                         // its new position below.
                         ds.Tables.Add(dT);
-                        uGe = -1;
+                        offset = -1;
                     }
                     else
                     {
-                        ds.Tables.Add(dsC.Tables[i + uGe].Copy());
+                        ds.Tables.Add(dsC.Tables[i + offset].Copy());
                     }
                 }
             }
