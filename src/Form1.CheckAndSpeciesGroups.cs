@@ -163,14 +163,14 @@ namespace VeldaRen
 
             if (resultRequest != null & tvResults.SelectedNode != null)
             {
-                IEnumerable<XNode> resultNode = resultRequest.Elements();
+                IEnumerable<XElement> resultNode = resultRequest.Elements();
                 if (resultNode.Count() > 0)
                 {
                     string resLogg = "";
 
                     if (tvResults.SelectedNode.Index < resultNode.Count())
                     {
-                        XElement resultRequestItem = (XElement)resultNode.ElementAt(tvResults.SelectedNode.Index);
+                        XElement resultRequestItem = resultNode.ElementAt(tvResults.SelectedNode.Index);
                         string qty;
 
                         if (resultRequestItem.Name.LocalName == "StemBiomass")
@@ -378,9 +378,8 @@ namespace VeldaRen
                                     {
                                         listProd2Item.Add(pi.Value);
                                     }
-                                    IEnumerable<XElement> prodInfo2 = prodInfo;
                                     // Kolla om Product är definierad två gånger
-                                    if (prodInfo2.Count(p => p.FirstNode.ToString() == pi.FirstNode.ToString()) > 1)
+                                    if (prodInfo.Count(p => p.FirstNode.ToString() == pi.FirstNode.ToString()) > 1)
                                     {
                                         if (!listDistProd1Item.Contains(pi.FirstNode.ToString()))
                                         {
@@ -454,10 +453,9 @@ namespace VeldaRen
                                 {
                                     listProd2Item.Add(sgName);
                                 }
-                                IEnumerable<XElement> specGroupInfo2 = specGroupInfo;
                                 // A name is a duplicate when more than one group in this item has
                                 // it. The user is only told about it, and nothing is removed.
-                                if (specGroupInfo2.Count(p => p.Element(ns + "SpeciesGroupInfo").Value.ToString() == sgInfo.Element(ns + "SpeciesGroupInfo").Value) > 1)
+                                if (specGroupInfo.Count(p => p.Element(ns + "SpeciesGroupInfo").Value.ToString() == sgInfo.Element(ns + "SpeciesGroupInfo").Value) > 1)
                                 {
                                     if (!listDistProd1Item.Contains(sgName))
                                     {

@@ -144,7 +144,7 @@ namespace VeldaRen
                         }
                     }
                     Int32 j = CurrentHPRCMSItemIndex;
-                    var settingsItems = from XElement hprcms in CurrentHPRCMS.Elements(ns + ("HPRCMSettingsItem"))
+                    var settingsItems = from hprcms in CurrentHPRCMS.Elements(ns + ("HPRCMSettingsItem"))
                                select hprcms;
                     if (j < settingsItems.Count())
                     {
@@ -205,7 +205,7 @@ namespace VeldaRen
                 if (CurrentHPRCMS.Elements(ns + ("HPRCMSettingsItem")).Count() > 0 & tvItems.SelectedNode != null)
                 {
                     Int32 j = CurrentHPRCMSItemIndex;
-                    var settingsItems = from XElement hprcms in CurrentHPRCMS.Elements(ns + ("HPRCMSettingsItem"))
+                    var settingsItems = from hprcms in CurrentHPRCMS.Elements(ns + ("HPRCMSettingsItem"))
                                select hprcms;
                     if (j < settingsItems.Count())
                     {
@@ -244,7 +244,7 @@ namespace VeldaRen
                 if (CurrentHPRCMS.Elements(ns + ("HPRCMSettingsItem")).Count() > 0 & tvItems.SelectedNode != null)
                 {
                     Int32 j = CurrentHPRCMSItemIndex;
-                    var settingsItems = from XElement hprcms in CurrentHPRCMS.Elements(ns + ("HPRCMSettingsItem"))
+                    var settingsItems = from hprcms in CurrentHPRCMS.Elements(ns + ("HPRCMSettingsItem"))
                                select hprcms;
                     if (j < settingsItems.Count())
                     {
@@ -285,7 +285,7 @@ namespace VeldaRen
                 if (CurrentHPRCMS.Elements(ns + ("HPRCMSettingsItem")).Count() > 0 & tvItems.SelectedNode != null)
                 {
                     Int32 j = CurrentHPRCMSItemIndex;
-                    var settingsItems = from XElement hprcms in CurrentHPRCMS.Elements(ns + ("HPRCMSettingsItem"))
+                    var settingsItems = from hprcms in CurrentHPRCMS.Elements(ns + ("HPRCMSettingsItem"))
                                select hprcms;
                     if (j < settingsItems.Count())
                     {
@@ -461,7 +461,7 @@ namespace VeldaRen
                 if (CurrentHPRCMS.Elements(ns + ("HPRCMSettingsItem")).Count() > 0 & tvItems.SelectedNode != null)
                 {
                     Int32 j = CurrentHPRCMSItemIndex;
-                    var settingsItems = from XElement hprcms in CurrentHPRCMS.Elements(ns + ("HPRCMSettingsItem"))
+                    var settingsItems = from hprcms in CurrentHPRCMS.Elements(ns + ("HPRCMSettingsItem"))
                                 select hprcms;
                     if (j < settingsItems.Count())
                     {
@@ -494,7 +494,7 @@ namespace VeldaRen
                         if (CurrentHPRCMS.Elements(ns + ("HPRCMSettingsItem")).Count() > 0 & tvItems.SelectedNode != null)
                         {
                             Int32 j = CurrentHPRCMSItemIndex;
-                            var settingsItems = from XElement hprcms in CurrentHPRCMS.Elements(ns + ("HPRCMSettingsItem"))
+                            var settingsItems = from hprcms in CurrentHPRCMS.Elements(ns + ("HPRCMSettingsItem"))
                                        select hprcms;
                             if (j < settingsItems.Count())
                             {
@@ -528,7 +528,7 @@ namespace VeldaRen
                     if (CurrentHPRCMS.Elements(ns + ("HPRCMSettingsItem")).Count() > 0 & tvItems.SelectedNode != null)
                     {
                         Int32 j = CurrentHPRCMSItemIndex;
-                        var settingsItems = from XElement hprcms in CurrentHPRCMS.Elements(ns + ("HPRCMSettingsItem"))
+                        var settingsItems = from hprcms in CurrentHPRCMS.Elements(ns + ("HPRCMSettingsItem"))
                                    select hprcms;
                         if (j < settingsItems.Count())
                         {
@@ -584,7 +584,7 @@ namespace VeldaRen
                 if (IncProdDlg.DialogResult == DialogResult.OK && IncProdDlg.SelectedProduct != "")
                 {
                     Int32 j = CurrentHPRCMSItemIndex;
-                    var settingsItems = from XElement hprcms in CurrentHPRCMS.Elements(ns + ("HPRCMSettingsItem"))
+                    var settingsItems = from hprcms in CurrentHPRCMS.Elements(ns + ("HPRCMSettingsItem"))
                                select hprcms;
                     if (j < settingsItems.Count())
                     {
@@ -636,7 +636,7 @@ namespace VeldaRen
                 if (IncProdDlg.DialogResult == DialogResult.OK && IncProdDlg.SelectedProduct != "")
                 {
                     Int32 j = CurrentHPRCMSItemIndex;
-                    var settingsItems = from XElement hprcms in CurrentHPRCMS.Elements(ns + ("HPRCMSettingsItem"))
+                    var settingsItems = from hprcms in CurrentHPRCMS.Elements(ns + ("HPRCMSettingsItem"))
                                select hprcms;
                     // A new copy of the default species group is built, so the template in the
                     // default document stays unchanged.
@@ -644,7 +644,7 @@ namespace VeldaRen
                     NewSpecGrp.Element(ns + "SpeciesGroupInfo").Value = IncProdDlg.SelectedProduct;
                     if (j < settingsItems.Count())
                     {
-                        var speciesGroups = from XElement specgrp in settingsItems.ElementAt(j).Elements(ns + "HPRCMSpeciesGroup")
+                        var speciesGroups = from specgrp in settingsItems.ElementAt(j).Elements(ns + "HPRCMSpeciesGroup")
                                    select specgrp;
                         // Even when a species group is selected, the new one goes after the last
                         // species group, not after the selected one.

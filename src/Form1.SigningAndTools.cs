@@ -79,7 +79,7 @@ namespace VeldaRen
             }
             catch (Exception e)
             {
-                MessageBox.Show((String)e.Message);
+                MessageBox.Show(e.Message);
             }
         }
 
@@ -345,7 +345,7 @@ namespace VeldaRen
             signedXml.LoadXml((XmlElement)nodeList[0]);
 
             // Check the signature and return the result.
-            return signedXml.CheckSignature((AsymmetricAlgorithm)Key);
+            return signedXml.CheckSignature(Key);
         }
 
 
@@ -465,11 +465,10 @@ namespace VeldaRen
 
         private void panel1_Resize(object sender, EventArgs e)
         {
-            Size ParentClientSize = panel1.ClientSize;
             // Fill is used only when the panel exceeds the minimum size in both directions.
             // Otherwise each dimension is either 10 pixels smaller than the panel or held at the
             // minimum. Example: panel 800x300 with minimum 600x400 gives width 790 and height 400.
-            if (ParentClientSize.Width > tlp1.MinimumSize.Width & panel1.ClientSize.Height > tlp1.MinimumSize.Height )
+            if (panel1.ClientSize.Width > tlp1.MinimumSize.Width & panel1.ClientSize.Height > tlp1.MinimumSize.Height )
             {
                 tlp1.Dock = DockStyle.Fill;
             }

@@ -178,7 +178,6 @@ namespace VeldaRen
                 // Laddar valideringsscheman
                 SetupValidationSchemas();                
                 XDocument XHPRCMSchema = XDocument.Parse(Properties.Resources.HPRCalculationModule);
-                XHPRCMSchema.Descendants();
                 // This scans the embedded schema for any node whose name attribute is
                 // "CopySettings", then takes the enumeration values under the first match as the
                 // only choices in the combo box. If there is no match, the combo box keeps its

@@ -80,7 +80,6 @@ namespace VeldaRen
         private void PopulateBioMassFunctions()
         {
             var xdoc = XDocument.Parse(VeldaRen.Properties.Resources.HPRCalculationModule);
-            xdoc.Root.Descendants();
             var DataTypes = from elem in xdoc.Root.Descendants()
                             where elem.Attribute("name") != null
                                   && elem.Attribute("name").Value == "BMFStemResidual"
